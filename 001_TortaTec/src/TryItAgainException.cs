@@ -1,0 +1,8 @@
+using System;
+
+namespace TortaTec
+{
+    public class TryItAgainException : Exception
+    {
+    }
+}

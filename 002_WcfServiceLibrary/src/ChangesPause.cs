@@ -1,0 +1,8 @@
+namespace WcfServiceLibrary
+{
+	public class ChangesPause
+	{
+		public long ChangeNumber;
+		public long Counter;
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace WcfServiceLibrary.ContractTypes
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.2053.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://quaretix.com/account/2013/07/v1")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://quaretix.com/account/2013/07/v1", IsNullable=false)]
+    public class UpdateDetailsResponse {
+        
+        private AccountDetailsResponse updateDetailsResultField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public AccountDetailsResponse UpdateDetailsResult {
+            get {
+                return this.updateDetailsResultField;
+            }
+            set {
+                this.updateDetailsResultField = value;
+            }
+        }
+    }
+}

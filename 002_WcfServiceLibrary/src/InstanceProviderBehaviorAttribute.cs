@@ -1,0 +1,54 @@
+using System;
+using System.Threading;
+using System.Collections.ObjectModel;
+using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Description;
+using System.ServiceModel.Channels;
+
+namespace WcfServiceLibrary
+{
+	internal class InstanceProvider : IInstanceProvider
+	{
+		public object GetInstance(InstanceContext instanceContext, Message message)
+		{
+			Interlocked.Increment(ref WcfApiService.Instances);
+			return Activator.CreateInstance(instanceContext.Host.Description.ServiceType);
+		}
+
+		public object GetInstance(InstanceContext instanceContext)
+		{
+			return GetInstance(instanceContext, null);
+		}
+
+		public void ReleaseInstance(InstanceContext instanceContext, object instance)
+		{
+			Interlocked.Decrement(ref WcfApiService.Instances);
+		}
+	}
+
+	public class InstanceProviderBehaviorAttribute : Attribute, IServiceBehavior
+	{
+		public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+		{
+			foreach (ChannelDispatcher dispatcher in serviceHostBase.ChannelDispatchers)
+			{
+				foreach (EndpointDispatcher ed in dispatcher.Endpoints)
+				{
+					if (!ed.IsSystemEndpoint)
+					{
+						ed.DispatchRuntime.InstanceProvider = new InstanceProvider();
+					}
+				}
+			}
+		}
+		public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
+		{
+			//NOP
+		}
+		public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+		{
+			//NOP
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using System.ServiceModel;
+using System.Threading;
+using System.Security.Principal;
+using System.Security;
+using System;
+using System.Windows.Forms;
+using System.Security.AccessControl;
+
+using WcfServiceLibrary;
+using WcfServiceLibrary.MessengerService;
+
+namespace GarbedorHost
+{
+    static class Program
+    {
+        private static ServiceHost hostCC;
+        private static ServiceHost hostMsg;
+                        
+        static void Main(string[] args)
+        {
+            try
+            {
+                EventWaitHandle exitEvent = OpenEvent();
+
+                string key = args[0];
+
+                string address = string.Format("net.pipe://localhost/GarbedorHost/CC.{0}", key);
+                hostCC = new ServiceHost(typeof(WcfApiService), new Uri(address));
+                hostCC.AddServiceEndpoint(
+                    typeof(IWcfApiService),
+                    new NetNamedPipeBinding(),
+                    address);
+                hostCC.Open();
+
+                address = string.Format("net.pipe://localhost/GarbedorHost/Messenger.{0}", key);
+                hostMsg = new ServiceHost(typeof(WcfMessengerService), new Uri(address));
+                hostMsg.AddServiceEndpoint(
+                    typeof(IWcfMessengerService),
+                    new NetNamedPipeBinding(),
+                    address);
+                hostMsg.Open();
+
+                DateTime? lastActivity = DateTime.Now;
+
+                while (true)
+                {
+                    if (exitEvent.WaitOne(TimeSpan.FromMinutes(1)))
+                    {
+                        Exit();
+                    }
+
+                    if (WcfApiService.Instances == 0)
+                    {
+                        if (lastActivity != null)
+                        {
+                            if ((DateTime.Now - lastActivity.Value).TotalMinutes >= 5)
+                            {
+                                Exit();
+                            }
+                        }
+                        else
+                        {
+                            lastActivity = DateTime.Now;
+                        }
+                    }
+                    else
+                    {
+                        lastActivity = null;
+                    }
+                }
+            }
+            catch(System.ServiceModel.AddressAlreadyInUseException)
+            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "GarbedorHost: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        static EventWaitHandle OpenEvent()
+        {
+            var everyoneSid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            var rule = new EventWaitHandleAccessRule(
+                everyoneSid,
+                EventWaitHandleRights.FullControl,
+                AccessControlType.Allow);
+            EventWaitHandleSecurity security = new EventWaitHandleSecurity();
+            security.AddAccessRule(rule);
+            bool created;
+            EventWaitHandle exitEvent = new EventWaitHandle(false, EventResetMode.ManualReset, @"GarbedorHost_Exit", out created, security);
+            return exitEvent;
+        }
+        static void Exit()
+        {
+            try 
+            {
+                hostCC.Close(TimeSpan.FromSeconds(2));
+                hostMsg.Close(TimeSpan.FromSeconds(2));
+            }
+            catch { }
+            Environment.Exit(0);
+        }
+    }
+}
