@@ -64,54 +64,7 @@ namespace TortaTec
                 {
                     if (this.api == null)
                     {
-                        var netPipeBinding = new NetNamedPipeBinding()
-                        {
-                            MaxReceivedMessageSize = Int32.MaxValue,
-                            OpenTimeout = TimeSpan.MaxValue,
-                            CloseTimeout = TimeSpan.MaxValue,
-                            SendTimeout = TimeSpan.MaxValue,
-                            ReceiveTimeout = TimeSpan.MaxValue
-                        };
-
-                        var winService = System.Reflection.Assembly.GetCallingAssembly();
-                        var dir = System.IO.Path.GetDirectoryName(winService.Location);
-                        var ver = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(dir, "WcfServiceLibrary.dll")).FileVersion;
-                        var pipeAddress = string.Format("net.pipe://localhost/GarbedorHost/CC.{0}", ver);
-
-                        this.api = new WcfApiServiceClient(netPipeBinding, new EndpointAddress(pipeAddress));
-                        var applicationRunning = false;  
-                        var GarbedorHostStarter = new Mutex(false, @"Global\TortaTec_Starting_GarbedorHost", out applicationRunning);
-
-                        GarbedorHostStarter.WaitOne();
-                        try
-                        {
-                            this.api.Ping();
-                        }
-                        catch (EndpointNotFoundException)
-                        {
-                            var exe = System.IO.Path.Combine(dir, "GarbedorHost.exe");
-                            System.Diagnostics.Process.Start(exe, $"\"{ver}\"");
-                            Thread.Sleep(200);
-                            var i = 3;
-                            while (i > 0)
-                            {
-                                try
-                                {
-                                    this.api = new WcfApiServiceClient(netPipeBinding, new EndpointAddress(pipeAddress));
-                                    this.api.Ping();
-                                    i = 0;
-                                }
-                                catch (EndpointNotFoundException)
-                                {
-                                    Thread.Sleep(500);
-                                    --i;
-                                }
-                            }
-                        }
-                        finally
-                        {
-                            GarbedorHostStarter.ReleaseMutex();
-                        }
+                        this.api = Connect("net.tcp://localhost:8731/GarbedorHost/CC.{0}", (b, a) => new WcfApiServiceClient(b, a), c => c.Ping());
                         lock (clients)
                         {
                             clients.Add(this.api);
@@ -130,6 +83,61 @@ namespace TortaTec
                     throw;
                 }
             }
+        }
+
+        // finds the GarbedorHost of WcfServiceLibrary.dll's version at address (with {0} = version), starts it when nobody answers
+        internal static T Connect<T>(string address, Func<NetTcpBinding, EndpointAddress, T> create, Action<T> ping)
+        {
+            var binding = new NetTcpBinding(SecurityMode.None)
+            {
+                MaxReceivedMessageSize = Int32.MaxValue,
+                MaxBufferSize = Int32.MaxValue,
+                ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max,
+                OpenTimeout = TimeSpan.MaxValue,
+                CloseTimeout = TimeSpan.MaxValue,
+                SendTimeout = TimeSpan.MaxValue,
+                ReceiveTimeout = TimeSpan.MaxValue
+            };
+
+            var dir = System.IO.Path.GetDirectoryName(typeof(ApiService).Assembly.Location);
+            var ver = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(dir, "WcfServiceLibrary.dll")).FileVersion;
+            var endpoint = new EndpointAddress(string.Format(address, ver));
+
+            var api = create(binding, endpoint);
+            var applicationRunning = false;
+            var GarbedorHostStarter = new Mutex(false, @"Global\TortaTec_Starting_GarbedorHost", out applicationRunning);
+
+            GarbedorHostStarter.WaitOne();
+            try
+            {
+                ping(api);
+            }
+            catch (Exception e) when (e is EndpointNotFoundException || e is System.Net.Sockets.SocketException)
+            {
+                var exe = System.IO.Path.Combine(dir, "GarbedorHost.exe");
+                System.Diagnostics.Process.Start(exe, $"\"{ver}\"");
+                Thread.Sleep(200);
+                var i = 3;
+                while (i > 0)
+                {
+                    try
+                    {
+                        api = create(binding, endpoint);
+                        ping(api);
+                        i = 0;
+                    }
+                    catch (Exception e2) when (e2 is EndpointNotFoundException || e2 is System.Net.Sockets.SocketException)
+                    {
+                        Thread.Sleep(500);
+                        --i;
+                    }
+                }
+            }
+            finally
+            {
+                GarbedorHostStarter.ReleaseMutex();
+            }
+            return api;
         }
 
         private static void PingThread()
@@ -375,7 +383,7 @@ namespace TortaTec
             };
         }
 
-        private Error ToError(WcfService.Error error)
+        internal static Error ToError(WcfService.Error error)
         {
             return new Error()
             {
@@ -385,7 +393,7 @@ namespace TortaTec
             };
         }
 
-        private UICallback ToUICallback(WcfService.UICallback callback)
+        internal static UICallback ToUICallback(WcfService.UICallback callback)
         {
             if (callback != null)
             {

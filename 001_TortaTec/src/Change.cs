@@ -4,6 +4,7 @@ namespace TortaTec
 {
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("869F82B6-9862-4EAE-BF7C-382B3D32E99C")]
+    [Flags]
     public enum ChangeType : int
     {
         Rename = 1,
@@ -16,6 +17,10 @@ namespace TortaTec
         UpdateMetadata = 8,
         UpdateVideo = 9,
         Unknown = 10,
+        Added = 16,
+        Refresh = 32,
+        CopyTo = 64,
+        MoveTo = 128,
     }
     /// <summary>
     ///    Interface for changes info

@@ -25,6 +25,7 @@ namespace TortaTec
         FolderIsNotEmpty = 14,
         StreamError = 15,
         AccountCredentialsInvalid = 16,
+        NetworkError = 17,
         Renamed = 100000,
         RequiredRefresh = 100001,
 

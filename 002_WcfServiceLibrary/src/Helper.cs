@@ -390,7 +390,7 @@ namespace WcfServiceLibrary
 
 		public static byte[] ResxGetBytes(string name)
 		{
-			Object obj = Icon.ResourceManager.GetObject(name);
+			Object obj = Resources.Icon.ResourceManager.GetObject(name);
 			return (byte[])obj;
 		}
 

@@ -12,7 +12,6 @@ namespace WcfServiceLibrary
 	{
 		public object GetInstance(InstanceContext instanceContext, Message message)
 		{
-			Interlocked.Increment(ref WcfApiService.Instances);
 			return Activator.CreateInstance(instanceContext.Host.Description.ServiceType);
 		}
 
@@ -23,7 +22,7 @@ namespace WcfServiceLibrary
 
 		public void ReleaseInstance(InstanceContext instanceContext, object instance)
 		{
-			Interlocked.Decrement(ref WcfApiService.Instances);
+			((IDisposable)instance).Dispose();
 		}
 	}
 

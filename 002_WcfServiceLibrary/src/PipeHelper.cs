@@ -56,7 +56,7 @@ namespace WcfServiceLibrary
             try
             {
                 var len = src.Length - src.Position;
-                pw.Write((int)PipeStream.PacketType.Attr);
+                pw.Write((int)PipeStream.PacketType.Header);
                 pw.Write(len);
             }
             catch { }
@@ -106,7 +106,7 @@ namespace WcfServiceLibrary
                     PipeStream.PacketType type = (PipeStream.PacketType)pr.ReadInt32();
                     switch (type)
                     {
-                        case PipeStream.PacketType.Attr:
+                        case PipeStream.PacketType.Header:
                             pr.ReadInt64();
                             break;
                         case PipeStream.PacketType.Data:

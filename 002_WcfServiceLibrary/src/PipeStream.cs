@@ -107,20 +107,23 @@ namespace WcfServiceLibrary
             var reader = new BinaryReader(pipe);
             var done = 0;
 
-            if (leftRead > 0)
-            {
-                var x = pipe.Read(buffer, offset + done, Math.Min(leftRead, count - done));
-                done += x;
-                position += x;
-                leftRead -= x;
-            }
-
             while (done != count)
             {
+                if (leftRead > 0)
+                {
+                    var x = pipe.Read(buffer, offset + done, Math.Min(leftRead, count - done));
+                    if (x == 0) throw new EndOfStreamException();
+                    done += x;
+                    position += x;
+                    leftRead -= x;
+                    continue;
+                }
+
                 var type = (PacketType)reader.ReadInt32();
                 switch (type)
                 {
                     case PacketType.EOF:
+                        EOF = true;
                         return done;
 
                     case PacketType.Abort:
@@ -132,11 +135,7 @@ namespace WcfServiceLibrary
                         break;
 
                     case PacketType.Data:
-                        var chunk1 = reader.ReadInt32();
-                        var chunk2 = pipe.Read(buffer, offset + done, Math.Min(chunk1, count - done));
-                        done += chunk2;
-                        position += chunk2;
-                        leftRead = chunk1 - chunk2;
+                        leftRead = reader.ReadInt32();
                         break;
 
                     case PacketType.Error:

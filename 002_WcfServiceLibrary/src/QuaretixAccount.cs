@@ -9,7 +9,9 @@ namespace WcfServiceLibrary
 {
     class QuaretixAccount
     {
-        private WcfServiceLibrary.InsightAccount.AccountServiceClient client = new WcfServiceLibrary.InsightAccount.AccountServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.Transport), new EndpointAddress("https://account.example/api/account.svc/v1"));
+        private WcfServiceLibrary.InsightAccount.AccountServiceClient client = WcfApiService.OffineMode
+            ? new WcfServiceLibrary.InsightAccount.AccountServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), new EndpointAddress("http://localhost:82/api/account.svc/v1"))
+            : new WcfServiceLibrary.InsightAccount.AccountServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.Transport), new EndpointAddress("https://account.example/api/account.svc/v1"));
 
         /// <summary>
         /// The current culture language, in ISO 639-1 format (2-letter).

@@ -17,7 +17,7 @@ namespace WcfServiceLibrary
 
     [InstanceProviderBehavior]
     [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Single, InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true)]
-    public class WcfApiService : IWcfApiService
+    public class WcfApiService : IWcfApiService, IDisposable
     {
         ulong zaid;
         string accessToken;
@@ -25,6 +25,12 @@ namespace WcfServiceLibrary
         public WcfApiService()
         {
             ServicePointManager.Expect100Continue = false;
+            Interlocked.Increment(ref Instances);
+        }
+
+        public void Dispose()
+        {
+            Interlocked.Decrement(ref Instances);
         }
 
 
@@ -1063,7 +1069,7 @@ namespace WcfServiceLibrary
                     else if (id.StartsWith("http:") || id.StartsWith("https:"))
                     {
                         bytes = Helper.Download(id);
-                        Helper.Lock(icons, () => icons.Add(id, bytes));
+                        Helper.Lock(icons, () => icons[id] = bytes);
                     }
                 }
                 return (Response<byte[]>)OnResponse(new Response<byte[]> { Result = bytes });
@@ -1180,8 +1186,7 @@ namespace WcfServiceLibrary
             try
             {
                 this.deviceId = deviceId;
-                Log.LogId = FileHelper.ValidFileName(logId);
-                OnExecuting(string.Format("Init(culture: {0}, token:{1}, deviceId:{2})", culture, (accessToken ?? "").Length, deviceId));
+                Log.LogId = FileHelper.ValidFileName(logId ?? "");
                 var c = new System.Globalization.CultureInfo(culture);
                 switch (c.TwoLetterISOLanguageName.ToLower())
                 {
@@ -1208,11 +1213,16 @@ namespace WcfServiceLibrary
                         break;
                 }
                 this.culture = culture;
+                OnExecuting(string.Format("Init(culture: {0}, token:{1}, deviceId:{2})", culture, (accessToken ?? "").Length, deviceId));
                 if (string.IsNullOrEmpty(this.accessToken) || this.accessToken != accessToken)
                 {
+                    zaid = QuaretixAccount.GetZAID(accessToken);
                     authorized = DateTime.Now;
                     this.accessToken = accessToken;
-                    zaid = QuaretixAccount.GetZAID(accessToken);
+                    Miviria = null;
+                    MobilePhotos = null;
+                    Facebook = null;
+                    Cloud = null;
                 }
                 return OnResponse(Response.OK);
             }

@@ -36,6 +36,9 @@ namespace WcfServiceLibrary
 
         [DataMember]
         public string Text;
+
+        [DataMember]
+        public EmbedMode EmbedMode;
     }
 
     [DataContract]
@@ -92,7 +95,7 @@ namespace WcfServiceLibrary
                 Error = response.Error,
                 Warning = response.Warning,
                 UICallback = response.UICallback,
-                Result = (T)response.Result
+                Result = response.Result == null ? default(T) : (T)response.Result
             };
         }
 
@@ -105,7 +108,7 @@ namespace WcfServiceLibrary
                 Error = response.Error,
                 Warning = response.Warning,
                 UICallback = response.UICallback,
-                Result = (T)response.Result
+                Result = response.Result == null ? default(T) : (T)response.Result
             };
         }
 
@@ -280,7 +283,7 @@ namespace WcfServiceLibrary
             if (OpenUrl != null)
                 sb.AppendFormat(" OpenUrl: {{ Url:{0}, Width:{1}, Height:{2} }}", OpenUrl.Url, OpenUrl.Width, OpenUrl.Height);
             if (UICallback != null)
-                sb.AppendFormat(" UICallback: {{ Path:{0}, Message:{1}, Buttons:{2} }}", UICallback.Path, UICallback.Message, UICallback.Buttons.Count());
+                sb.AppendFormat(" UICallback: {{ Path:{0}, Message:{1}, Buttons:{2} }}", UICallback.Path, UICallback.Message, UICallback.Buttons == null ? 0 : UICallback.Buttons.Length);
             if (Result != null)
             {
                 if (Result is Item)

@@ -5,6 +5,7 @@ using System.Security;
 using System;
 using System.Windows.Forms;
 using System.Security.AccessControl;
+using System.Xml;
 
 using WcfServiceLibrary;
 using WcfServiceLibrary.MessengerService;
@@ -15,6 +16,7 @@ namespace GarbedorHost
     {
         private static ServiceHost hostCC;
         private static ServiceHost hostMsg;
+        private static ServiceHost hostTest;
                         
         static void Main(string[] args)
         {
@@ -22,23 +24,41 @@ namespace GarbedorHost
             {
                 EventWaitHandle exitEvent = OpenEvent();
 
+                if (args.Length == 0)
+                {
+                    return;
+                }
                 string key = args[0];
+                var binding = new NetTcpBinding(SecurityMode.None)
+                {
+                    MaxReceivedMessageSize = int.MaxValue,
+                    MaxBufferSize = int.MaxValue,
+                    ReaderQuotas = XmlDictionaryReaderQuotas.Max
+                };
 
-                string address = string.Format("net.pipe://localhost/GarbedorHost/CC.{0}", key);
+                string address = string.Format("net.tcp://localhost:8731/GarbedorHost/CC.{0}", key);
                 hostCC = new ServiceHost(typeof(WcfApiService), new Uri(address));
                 hostCC.AddServiceEndpoint(
                     typeof(IWcfApiService),
-                    new NetNamedPipeBinding(),
+                    binding,
                     address);
                 hostCC.Open();
 
-                address = string.Format("net.pipe://localhost/GarbedorHost/Messenger.{0}", key);
+                address = string.Format("net.tcp://localhost:8732/GarbedorHost/Messenger.{0}", key);
                 hostMsg = new ServiceHost(typeof(WcfMessengerService), new Uri(address));
                 hostMsg.AddServiceEndpoint(
                     typeof(IWcfMessengerService),
-                    new NetNamedPipeBinding(),
+                    binding,
                     address);
                 hostMsg.Open();
+
+                address = "http://localhost:8733/GarbedorCloudConnector/TestService";
+                hostTest = new ServiceHost(typeof(TestService), new Uri(address));
+                hostTest.AddServiceEndpoint(
+                    typeof(ITestService),
+                    new BasicHttpBinding(),
+                    address);
+                hostTest.Open();
 
                 DateTime? lastActivity = DateTime.Now;
 
@@ -73,7 +93,7 @@ namespace GarbedorHost
             { }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "GarbedorHost: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Console.Error.WriteLine("GarbedorHost: Error: " + ex.Message);
             }
         }
         static EventWaitHandle OpenEvent()
@@ -95,6 +115,7 @@ namespace GarbedorHost
             {
                 hostCC.Close(TimeSpan.FromSeconds(2));
                 hostMsg.Close(TimeSpan.FromSeconds(2));
+                hostTest.Close(TimeSpan.FromSeconds(2));
             }
             catch { }
             Environment.Exit(0);

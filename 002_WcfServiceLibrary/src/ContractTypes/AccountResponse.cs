@@ -1,3 +1,4 @@
+using WcfServiceLibrary.InsightAccount;
 namespace WcfServiceLibrary.ContractTypes {
     using System.Xml.Serialization;
 

@@ -1,3 +1,4 @@
+using WcfServiceLibrary.InsightAccount;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using WcfServiceLibrary.InsightAccount;
 using System.Xml.Serialization;
 
 namespace WcfServiceLibrary.ContractTypes

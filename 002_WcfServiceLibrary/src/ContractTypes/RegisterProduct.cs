@@ -1,3 +1,4 @@
+using WcfServiceLibrary.InsightAccount;
 using System;
 using System.Diagnostics;
 using System.Xml.Serialization;

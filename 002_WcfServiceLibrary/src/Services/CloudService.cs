@@ -90,7 +90,7 @@ namespace WcfServiceLibrary.Services
 				}
 				var result = api.GetConfig( accessToken, AppCode.Garbedor, 19, deviceId, culture );
 				if( result.Error != null ) {
-					if( result.Error.Code == ErrorCode.NotAllowed ) {  
+					if( result.Error.Code == WcfServiceLibrary.Cloud.ErrorCode.NotAllowed ) {  
 						var _u = new OpenUrl();			
 						_u.Url = result.Object.ActivateCloudUrl;
 						_u.Width = 900;
@@ -441,6 +441,26 @@ namespace WcfServiceLibrary.Services
 			return Response.OK;
 		}
 
+		public Response SortByKey(string[] path, string key, bool descOrNewToBegin)
+		{
+			return Response.NotAllowed;
+		}
+
+		public Response SortCustom(string[] path, string[] id)
+		{
+			return Response.NotAllowed;
+		}
+
+		public Response UpdateFileStream(string[] path, Stream stream, string streamName)
+		{
+			return Response.NotAllowed;
+		}
+
+		public Response UpdateImage(string[] path, Stream stream)
+		{
+			return Response.NotAllowed;
+		}
+
 		public Response Rename(string[] path, string name)
 		{
 			CheckPath( path );
@@ -478,7 +498,7 @@ namespace WcfServiceLibrary.Services
 			if( srcItem.File == null ) {
 				return Response.NotAllowed;
 			}
-			var url = string.Format( "{0}&id={1}&name={2}&culture={3}", config.StreamUrl, srcItem.Id, name, culture );
+			var url = string.Format( "{0}&id={1}&name={2}&culture={3}", config.StreamUrl, srcItem.Id, Uri.EscapeDataString( name ?? "" ), culture );
 			return new Response<Stream>() { Result = Helper.OpenStreamUrl( url ) };
 		}
 
@@ -533,7 +553,7 @@ namespace WcfServiceLibrary.Services
 				var result = api.UICallback( token, callbackId, buttonId );
 				CheckResult( result.Error, result.Warning, result.UICallback );
 
-				var response = Response.OK;
+				var response = new Response();
 				if( result.Object != null ) {
 					response = new Response<Item>() { Result = ToItem(  result.Object ), Warning = new Error() { Code = ErrorCode.RequiredRefresh } };
 				}
@@ -749,13 +769,13 @@ namespace WcfServiceLibrary.Services
 			var srcItem = result.Object;
 			Video video =
 				srcItem.Video == null ? null : new Video() {
-					Length      = srcItem.Video.Length.Seconds,
+					Length      = (int)srcItem.Video.Length.TotalSeconds,
 					Status      = (Video.State)srcItem.Video.Status,
 					Streams = srcItem.Video.Streams == null ? null : srcItem.Video.Streams.Select( a => new Video.Stream() {
 						Width   = a.Width,
 						Height  = a.Height,
 						Size    = a.Size,
-						Url     = string.Format("{0}&id={1}&height={2}&&culture={3}", config.VideoStreamUrl, path.Last(), a.Height, culture ),
+						Url     = string.Format("{0}&id={1}&height={2}&culture={3}", config.VideoStreamUrl, path.Last(), a.Height, culture ),
 					}).ToArray()
 				};
 			if( video == null ) {

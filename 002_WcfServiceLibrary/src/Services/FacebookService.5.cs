@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using WcfServiceLibrary.Pipe;
 using WcfServiceLibrary.Services;
 using System.Drawing;
 
@@ -19,8 +18,6 @@ namespace WcfServiceLibrary.Services
             public long Height { get; set; }
             public string Url { get; set; }
         }
-
-        private static Dictionary<ulong, string> LastToken = new Dictionary<ulong,string>();
 
         public Response<Stream> GetImage(string[] path, int width, int height)
         {
@@ -126,7 +123,7 @@ namespace WcfServiceLibrary.Services
             return Response<object>.NotAllowed;
         }
 
-        public Response BeginTrans(WcfServiceLibrary.Services.TransType type)
+        public Response BeginTrans(TransType type)
         {
             return Response<object>.NotAllowed;
         }

@@ -34,6 +34,7 @@ namespace WcfServiceLibrary.Services {
       fbToken = za.GetFacebookAccessToken( accessToken );
 
       Helper.Lock( LastToken, ( ) => {
+        StoreLastToken( );
       } );
 
       if( string.IsNullOrEmpty( fbToken ) == false ) {

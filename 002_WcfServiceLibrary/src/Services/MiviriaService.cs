@@ -8,7 +8,6 @@ using System.Net;
 using WcfServiceLibrary.Resources;
 using Newtonsoft.Json.Linq;
 using System.Threading;
-using Quaretix.PhotoStation.RestApi.ProxyServer;
 using System.ServiceModel.Description;
 using WcfServiceLibrary.Miviria;
 using WcfServiceLibrary.Services;
@@ -53,7 +52,7 @@ namespace WcfServiceLibrary.Services
             get
             {
                 if (WcfApiService.OffineMode)
-                    return "http://localhost:82/";
+                    return "http://localhost:82";
 
                 string prefix = "https://";
 
@@ -70,7 +69,7 @@ namespace WcfServiceLibrary.Services
 
         public static string ApiUrl
         {
-            get { return "https://www.miviria.com/services/zpsx/cloudconnector.asmx"; }
+            get { return WcfApiService.OffineMode ? "http://localhost:82/services/zpsx/cloudconnector.asmx" : "https://www.miviria.com/services/zpsx/cloudconnector.asmx"; }
         }
 
         public static ArrayOfInt ToArray(IEnumerable<int> i)
@@ -193,7 +192,7 @@ namespace WcfServiceLibrary.Services
             List<Icon> l = new List<Icon>();
             if (!album.Licence.EnableDownload) l.Add(new Icon { Id = "resx:disable_download", Tooltip = WcfServiceLibrary.Resources.Text.Z_DisableDownload });
             if (album.IsPasswordProtected) l.Add(new Icon { Id = "resx:pwd", Tooltip = WcfServiceLibrary.Resources.Text.Z_Pwd });
-            if (album.WatermarkType != WatermarkType.None) l.Add(new Icon { Id = "resx:wtm", Tooltip = WcfServiceLibrary.Resources.Text.Z_Pwd });
+            if (album.WatermarkType != WatermarkType.None) l.Add(new Icon { Id = "resx:wtm", Tooltip = WcfServiceLibrary.Resources.Text.Z_Wtm });
 
             return l.Count > 0 ? l.ToArray() : null;
         }
@@ -592,6 +591,23 @@ namespace WcfServiceLibrary.Services
             return OK;
         }
 
+        public Response SortCustom(string[] path, string[] id)
+        {
+            CheckPath(path);
+            SimpleResult r = null;
+            ArrayOfInt sorted = ToArray(id.Select(a => Convert.ToInt32(a)));
+            if (IsAccount(path))
+                r = api.SortTabsCustom(sorted, false);
+            else if (IsTab(path))
+                r = api.SortAlbumsCustom(Convert.ToInt32(path.Last()), sorted, false);
+            else if (IsAlbum(path))
+                r = api.SortPhotosCustom(Convert.ToInt32(path.Last()), sorted, false);
+            else return NotAllowed;
+            Response e = CheckResult(r.Success, r.Code, r.Message);
+            if (e != null) return e;
+            return OK;
+        }
+
         public Response Rename(string[] path, string name)
         {
             CheckPath(path);
@@ -607,6 +623,17 @@ namespace WcfServiceLibrary.Services
             if (e != null) return e;
             if (r.Code.Contains("W_MIVIRIA_RENAMED"))
                 return Renamed(r.Message);
+            return OK;
+        }
+
+        public Response UpdateFileStream(string[] path, Stream stream, string streamName)
+        {
+            if (!string.IsNullOrEmpty(streamName)) return NotAllowed;
+            CheckPath(path);
+            if (!IsPhoto(path)) return NotAllowed;
+            SimpleResult r = api.UpdatePhotoStream(Convert.ToInt32(path.Last()), Helper.StreamToArray(stream));
+            Response e = CheckResult(r.Success, r.Code, r.Message);
+            if (e != null) return e;
             return OK;
         }
 
@@ -725,6 +752,7 @@ namespace WcfServiceLibrary.Services
         public Response UpdateMetadata(string[] path, string name, string jsonValue) { return NotAllowed; }
         public Response DeleteAllStreams(string[] path) { return NotAllowed; }
         public Response DeleteImage(string[] path) { return NotAllowed; }
+        public Response<string> GetMetadata(string[] path, string name) { return NotAllowed; }
 
         public Response BeginTrans(TransType type) { return NotAllowed; }
         public Response Rollback() { return NotAllowed; }
@@ -758,7 +786,7 @@ namespace WcfServiceLibrary.Services
                 Result = new Video
                 {
                     Length = v.Length,
-                    Status = v.Status == WcfServiceLibrary.Miviria.State.Failed ? Video.State.Error : v.Status == WcfServiceLibrary.Miviria.State.None ? Video.State.Unknown : Video.State.Ok,
+                    Status = v.Status == WcfServiceLibrary.Miviria.State.Failed ? Video.State.Failed : v.Status == WcfServiceLibrary.Miviria.State.InQueue ? Video.State.InQueue : Video.State.Ready,
                     Streams = v.Streams == null ? null : v.Streams.Select(a => new Video.Stream
                     {
                         Width = a.Width,

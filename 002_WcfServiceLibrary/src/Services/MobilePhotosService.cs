@@ -132,7 +132,7 @@ namespace WcfServiceLibrary.Services
             {
                 if (code.Contains("E_MIVIRIA_NEEDLOGIN"))
                 {
-                    var response = api.Login(accessToken, culture);
+                    var response = api.LoginToMobilePhotos(accessToken, culture);
                     if (response.Success)
                     {
                         return Response.TryItAgain;
@@ -319,6 +319,7 @@ namespace WcfServiceLibrary.Services
             Miviria.SimpleResult resp = null;
             if (IsAccount(path))
             {
+                if (key.ToLower() == "custom") key = "[custom]";
                 resp = api.SortMobilePhotosByKey(key, descOrNewToBegin);
             }
             else
@@ -358,6 +359,26 @@ namespace WcfServiceLibrary.Services
             if (resp.Code.Contains("W_MIVIRIA_RENAMED"))
             {
                 return Response.Renamed(resp.Message);
+            }
+            return Response.OK;
+        }
+
+        public Response UpdateFileStream(string[] path, Stream stream, string streamName)
+        {
+            if (!string.IsNullOrEmpty(streamName))
+            {
+                return Response.NotAllowed;
+            }
+            CheckPath(path);
+            if (!IsPhoto(path))
+            {
+                return Response.NotAllowed;
+            }
+            var resp = api.UpdatePhotoStream(Convert.ToInt32(path.Last()), Helper.StreamToArray(stream));
+            var err = CheckResult(resp.Success, resp.Code, resp.Message);
+            if (err != null)
+            {
+                return err;
             }
             return Response.OK;
         }
@@ -562,7 +583,7 @@ namespace WcfServiceLibrary.Services
                 Result = new Video
                 {
                     Length = v.Length,
-                    Status = v.Status == Miviria.State.Failed ? Video.State.Failed : v.Status == Miviria.State.Pending ? Video.State.Pending : Video.State.Ready,
+                    Status = v.Status == Miviria.State.Failed ? Video.State.Failed : v.Status == Miviria.State.InQueue ? Video.State.InQueue : Video.State.Ready,
                     Streams = v.Streams == null ? null :
                         v.Streams.Select(a => new Video.Stream { Width = a.Width, Height = a.Height, Size = a.Size, Url = a.Url + "&zaToken=" + accessToken }).ToArray()
                 }

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using StubServer;
+using TortaTec;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    // Starts the stand-ins in-process once per run; at the end, ends every GarbedorHost process that the run started.
+    // Test classes join it with [Collection("host")] and create their ApiService with HostFixture.Connect().
+    public class HostFixture : IDisposable
+    {
+        private readonly int[] before = HostProcesses();
+
+        public HostFixture()
+        {
+            Stubs.Start();
+        }
+
+        public static int[] HostProcesses()
+        {
+            return Directory.GetDirectories("/proc")
+                .Select(a => int.TryParse(Path.GetFileName(a), out var id) ? id : 0)
+                .Where(id => id > 0 && ReadCommandLine(id).Contains("GarbedorHost.exe"))
+                .ToArray();
+        }
+
+        private static string ReadCommandLine(int id)
+        {
+            try
+            {
+                return File.ReadAllText("/proc/" + id + "/cmdline");
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+        // an ApiService as a .NET program on Mono uses it (PLAN.md "How a job is run")
+        public static ApiService Connect(string token = "token-1")
+        {
+            var api = new ApiService { UseDirectCall = true };
+            api.SetOfflineMode(true);
+            var response = api.Init("en-US", token, "device-1", "log-1", true);
+            Assert.Null(response.Error);
+            return api;
+        }
+
+        public void Dispose()
+        {
+            foreach (var id in HostProcesses().Except(before))
+            {
+                try
+                {
+                    System.Diagnostics.Process.GetProcessById(id).Kill();
+                }
+                catch (Exception)
+                {
+                }
+            }
+            Stubs.Stop();
+        }
+    }
+
+    [CollectionDefinition("host")]
+    public class HostCollection : ICollectionFixture<HostFixture>
+    {
+    }
+}
