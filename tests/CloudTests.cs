@@ -79,7 +79,14 @@ namespace Tests
             {
                 var writer = Task.Run(() => { pipe.WaitForConnection(); WcfServiceLibrary.PipeHelper.Write(new MemoryStream(bytes), pipe); pipe.Flush(); });
                 var response = call(name);
-                writer.Wait(10000);
+                try
+                {
+                    writer.Wait(10000);
+                }
+                catch (AggregateException)
+                {
+                    // a job that does not read the pipe closes it
+                }
                 return response;
             }
         }

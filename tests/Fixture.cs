@@ -13,7 +13,7 @@ namespace Tests
     // Test classes join it with [Collection("host")] and create their ApiService with HostFixture.Connect().
     public class HostFixture : IDisposable
     {
-        private readonly int[] before = HostProcesses();
+        private static readonly int[] before = HostProcesses();
 
         public HostFixture()
         {
@@ -50,18 +50,31 @@ namespace Tests
             return api;
         }
 
-        public void Dispose()
+        // the GarbedorHost processes this run started
+        public static int[] Started()
         {
-            foreach (var id in HostProcesses().Except(before))
+            return HostProcesses().Except(before).ToArray();
+        }
+
+        public static void EndHosts()
+        {
+            foreach (var id in Started())
             {
                 try
                 {
-                    System.Diagnostics.Process.GetProcessById(id).Kill();
+                    var process = System.Diagnostics.Process.GetProcessById(id);
+                    process.Kill();
+                    process.WaitForExit(5000);
                 }
                 catch (Exception)
                 {
                 }
             }
+        }
+
+        public void Dispose()
+        {
+            EndHosts();
             Stubs.Stop();
         }
     }

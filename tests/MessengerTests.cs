@@ -20,7 +20,7 @@ namespace Tests
         {
             var response = messenger.Get();
             Assert.Null(response.Error);
-            return ((object[])response.Result).Cast<Message>().ToArray();
+            return (Message[])response.Result;
         }
 
         [Fact]
@@ -37,7 +37,7 @@ namespace Tests
         {
             var messenger = Connect("messenger-2");
             Assert.Null(messenger.UpdateState(new[] { "welcome" }, MsgState.Read).Error);
-            Assert.Equal(new[] { MsgState.Read, MsgState.New }, Get(messenger).Select(a => a.State));
+            Assert.Equal("welcome:Read cloud-tips:New", string.Join(" ", Get(messenger).Select(a => a.Id + ":" + a.State)));
         }
 
         [Fact]
