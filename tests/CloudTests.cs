@@ -149,9 +149,12 @@ namespace Tests
         {
             var bytes = new byte[3 * 1024 * 1024 + 77];
             new Random(5).NextBytes(bytes);
-            var file = File(Folder(), "big.bin", bytes);
+            var folder = Folder();
+            var file = File(folder, "big.bin", bytes);
             Assert.Equal(bytes, (byte[])Ok(api.GetFileStream(file, null)));
             Assert.Equal(bytes, ReadPipe(api.Pipe_GetFileStream(file, null)));
+            var piped = (Item)Ok(WritePipe(bytes, name => api.Pipe_CreateFile(folder, "piped.bin", name)));
+            Assert.Equal(bytes, (byte[])Ok(api.GetFileStream(Add(folder, piped.Id), "")));
         }
 
         [Fact]
@@ -358,30 +361,38 @@ namespace Tests
         }
 
         [Fact]
-        public void CacheServesUntilRemovedRefreshedOrRootVersionChanges()
+        public void CacheServesUntilAChangeRemovalRefreshOrRootVersionChange()
         {
             var folder = Folder();
+            var child = Folder(folder);
             api.RemoveFromCache(acc);
             Ok(api.Get(folder));
-            RenameElsewhere(folder, "one");
-            Assert.NotEqual("one", ((Item)Ok(api.Get(folder))).DisplayName);
-            api.RemoveFromCache(folder);
-            Assert.Equal("one", ((Item)Ok(api.Get(folder))).DisplayName);
+            Ok(api.Enum(folder, ItemType.All));
+            RenameElsewhere(child, "one");
+            Assert.NotEqual("one", ((Item[])Ok(api.Enum(folder, ItemType.All))).Single().DisplayName);
+            Assert.NotEqual("one", ((Item)Ok(api.Get(child))).DisplayName);
+            Ok(api.UpdateMetadata(child, "k", "1"));
+            Assert.Equal("one", ((Item[])Ok(api.Enum(folder, ItemType.All))).Single().DisplayName);
 
-            var number = api.Get(folder).ChangeNumber;
-            RenameElsewhere(folder, "two");
+            RenameElsewhere(child, "two");
+            Assert.Equal("one", ((Item)Ok(api.Get(child))).DisplayName);
+            api.RemoveFromCache(child);
+            Assert.Equal("two", ((Item)Ok(api.Get(child))).DisplayName);
+
+            var number = api.Get(child).ChangeNumber;
+            RenameElsewhere(child, "three");
             api.RefreshAuthorization();
-            Assert.Equal("two", ((Item)Ok(api.Get(folder))).DisplayName);
+            Assert.Equal("three", ((Item)Ok(api.Get(child))).DisplayName);
             Assert.Contains(ChangesSince(number), a => a.ChangeType == ChangeType.Unknown && a.Path.SequenceEqual(acc));
 
             Ok(api.Enum(new[] { "cloud" }, ItemType.All));
-            RenameElsewhere(folder, "three");
+            RenameElsewhere(child, "four");
             var until = DateTime.Now.AddSeconds(15);
-            while (((Item)Ok(api.Get(folder))).DisplayName != "three" && DateTime.Now < until)
+            while (((Item)Ok(api.Get(child))).DisplayName != "four" && DateTime.Now < until)
             {
                 Thread.Sleep(500);
             }
-            Assert.Equal("three", ((Item)Ok(api.Get(folder))).DisplayName);
+            Assert.Equal("four", ((Item)Ok(api.Get(child))).DisplayName);
         }
 
         [Fact]
@@ -448,6 +459,7 @@ namespace Tests
             finally
             {
                 CloudStub.Delay = TimeSpan.Zero;
+                Thread.Sleep(500);
             }
         }
 

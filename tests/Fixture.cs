@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Starts the stand-ins in-process once per run; at the end, ends every GarbedorHost process that the run started.
+    // Starts the stand-ins in-process once per run (they end with the run); at the end, ends every GarbedorHost process that the run started.
     // Test classes join it with [Collection("host")] and create their ApiService with HostFixture.Connect().
     public class HostFixture : IDisposable
     {
@@ -75,7 +75,6 @@ namespace Tests
         public void Dispose()
         {
             EndHosts();
-            Stubs.Stop();
         }
     }
 

@@ -55,7 +55,7 @@ namespace StubServer
             }
         }
 
-        // a slow network for tests: each IApi call waits this long first
+        // a slow network for tests: each IApi call waits this long first (cut short when set back to zero)
         public static TimeSpan Delay = TimeSpan.Zero;
         public static HashSet<string> Tokens = new HashSet<string>();
         static readonly object Sync = new object();
@@ -252,7 +252,10 @@ namespace StubServer
 
         static T Run<T>(string token, Func<T> op) where T : EmptyResponse, new()
         {
-            Thread.Sleep(Delay);
+            for (var until = DateTime.Now + Delay; DateTime.Now < until && Delay > TimeSpan.Zero;)
+            {
+                Thread.Sleep(100);
+            }
             lock (Sync)
             {
                 try

@@ -39,18 +39,6 @@ namespace StubServer
             new Thread(Listen) { IsBackground = true }.Start();
         }
 
-        public static void Stop()
-        {
-            foreach (var host in hosts)
-            {
-                host.Abort();
-            }
-            hosts.Clear();
-            routes.Clear();
-            listener?.Close();
-            listener = null;
-        }
-
         // hosts a SOAP stand-in over BasicHttpBinding at Url + path
         public static void Host(Type service, Type contract, string path)
         {
