@@ -61,7 +61,13 @@ namespace WcfServiceLibrary
             {
                 if (WriteToConsole)
                 {
-                    AllocConsole();
+                    try
+                    {
+                        AllocConsole();
+                    }
+                    catch (EntryPointNotFoundException)
+                    {
+                    }
 
                     var fullText = string.Format("{0} {1} {2}",
                         DateTime.Now.ToString("mm:ss"),
