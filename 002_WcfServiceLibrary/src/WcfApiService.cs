@@ -1179,6 +1179,37 @@ namespace WcfServiceLibrary
             OffineMode = value;
         }
 
+        // the cultures the services know; any other language is en-US
+        public static string NormalizeCulture(string culture)
+        {
+            var c = new System.Globalization.CultureInfo(culture);
+            switch (c.TwoLetterISOLanguageName.ToLower())
+            {
+                case "sk":
+                    culture = "sk-SK";
+                    break;
+                case "cs":
+                    culture = "cs-CZ";
+                    break;
+                case "de":
+                    culture = "de-DE";
+                    break;
+                case "ja":
+                    culture = "ja-JP";
+                    break;
+                case "ru":
+                    culture = "ru-RU";
+                    break;
+                case "es":
+                    culture = "es-ES";
+                    break;
+                default:
+                    culture = "en-US";
+                    break;
+            }
+            return culture;
+        }
+
         string deviceId;
 
         public Response Init(string culture, string accessToken, string deviceId, string logId)
@@ -1187,31 +1218,7 @@ namespace WcfServiceLibrary
             {
                 this.deviceId = deviceId;
                 Log.LogId = FileHelper.ValidFileName(logId ?? "");
-                var c = new System.Globalization.CultureInfo(culture);
-                switch (c.TwoLetterISOLanguageName.ToLower())
-                {
-                    case "sk":
-                        culture = "sk-SK";
-                        break;
-                    case "cs":
-                        culture = "cs-CZ";
-                        break;
-                    case "de":
-                        culture = "de-DE";
-                        break;
-                    case "ja":
-                        culture = "ja-JP";
-                        break;
-                    case "ru":
-                        culture = "ru-RU";
-                        break;
-                    case "es":
-                        culture = "es-ES";
-                        break;
-                    default:
-                        culture = "en-US";
-                        break;
-                }
+                culture = NormalizeCulture(culture);
                 this.culture = culture;
                 OnExecuting(string.Format("Init(culture: {0}, token:{1}, deviceId:{2})", culture, (accessToken ?? "").Length, deviceId));
                 if (string.IsNullOrEmpty(this.accessToken) || this.accessToken != accessToken)

@@ -111,31 +111,7 @@ namespace WcfServiceLibrary.MessengerService
             try
             {
                 Log.LogId = FileHelper.ValidFileName(logId ?? "");
-                var c = new System.Globalization.CultureInfo(culture);
-                switch (c.TwoLetterISOLanguageName.ToLower())
-                {
-                    case "sk":
-                        culture = "sk-SK";
-                        break;
-                    case "cs":
-                        culture = "cs-CZ";
-                        break;
-                    case "de":
-                        culture = "de-DE";
-                        break;
-                    case "ja":
-                        culture = "ja-JP";
-                        break;
-                    case "ru":
-                        culture = "ru-RU";
-                        break;
-                    case "es":
-                        culture = "es-ES";
-                        break;
-                    default:
-                        culture = "en-US";
-                        break;
-                }
+                culture = WcfApiService.NormalizeCulture(culture);
                 Log.Write(string.Format("Init(culture: {0}, token:{1}, deviceId:{2})", culture, (accessToken ?? "").Length, deviceId));
                 var messenger = new MessengerClient(CloudService.GetBinding(ServiceUrl), new EndpointAddress(ServiceUrl));
                 var result = messenger.GetConfig(accessToken, AppCode.Garbedor, 19, deviceId, culture);
