@@ -15,6 +15,7 @@ namespace Tests
             var response = api.Init("fr-FR", "account-1", "device-1", "log-1", true);
             Assert.Null(response.Error);
             Assert.Equal("en", AccountStub.Language("account-1"));
+            api.Close();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using StubServer;
@@ -75,6 +76,25 @@ namespace Tests
         public void Dispose()
         {
             EndHosts();
+        }
+    }
+
+    // a test class whose sessions end after each test: on Mono the host serves at most 10 sessions at once
+    [Collection("host")]
+    public abstract class SessionTests : IDisposable
+    {
+        private readonly List<ApiService> sessions = new List<ApiService>();
+
+        protected ApiService Connect(string token = "token-1")
+        {
+            var api = HostFixture.Connect(token);
+            sessions.Add(api);
+            return api;
+        }
+
+        public void Dispose()
+        {
+            sessions.ForEach(a => a.Close());
         }
     }
 

@@ -5,12 +5,12 @@ using Xunit;
 namespace Tests
 {
     [Collection("host")]
-    public class MessengerTests
+    public class MessengerTests : SessionTests
     {
         // the messenger as a program drives it: the ApiService first (host offline), then the messenger
-        static MessengerService Connect(string token)
+        MessengerService Messenger(string token)
         {
-            HostFixture.Connect(token);
+            Connect(token);
             var messenger = new MessengerService();
             Assert.Null(messenger.Init("en-US", token, "device-1", "log-1").Error);
             return messenger;
@@ -26,7 +26,7 @@ namespace Tests
         [Fact]
         public void GetListsTheMessages()
         {
-            var messages = Get(Connect("messenger-1"));
+            var messages = Get(Messenger("messenger-1"));
             Assert.Equal(new[] { "welcome", "cloud-tips" }, messages.Select(a => a.Id));
             Assert.Equal("Welcome to Garbedor.", messages[0].Content);
             Assert.Equal(MsgState.New, messages[0].State);
@@ -35,7 +35,7 @@ namespace Tests
         [Fact]
         public void UpdateStateMarksMessagesRead()
         {
-            var messenger = Connect("messenger-2");
+            var messenger = Messenger("messenger-2");
             Assert.Null(messenger.UpdateState(new[] { "welcome" }, MsgState.Read).Error);
             Assert.Equal("welcome:Read cloud-tips:New", string.Join(" ", Get(messenger).Select(a => a.Id + ":" + a.State)));
         }
@@ -43,7 +43,7 @@ namespace Tests
         [Fact]
         public void DeleteRemovesMessages()
         {
-            var messenger = Connect("messenger-3");
+            var messenger = Messenger("messenger-3");
             Assert.Null(messenger.Delete(new[] { "welcome" }).Error);
             Assert.Equal(new[] { "cloud-tips" }, Get(messenger).Select(a => a.Id));
         }
@@ -51,7 +51,7 @@ namespace Tests
         [Fact]
         public void CloseEndsTheSession()
         {
-            var messenger = Connect("messenger-4");
+            var messenger = Messenger("messenger-4");
             messenger.Close();
             Assert.Equal(ErrorCode.SetAccessTokenNotCalled, messenger.Get().Error.Code);
         }
@@ -59,7 +59,7 @@ namespace Tests
         [Fact]
         public void GetBeforeInitAnswersAnError()
         {
-            HostFixture.Connect("messenger-5");
+            Connect("messenger-5");
             Assert.Equal(ErrorCode.SetAccessTokenNotCalled, new MessengerService().Get().Error.Code);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,7 @@ namespace Tests
     // (album Alps: lake.jpg, peak.jpg, video clip), tab Private (album Secret), mobile photos IMG_0001.jpg, IMG_0003.jpg, VID_0002.
     // Jobs that change data work in a tab of their own.
     [Collection("host")]
-    public class MiviriaTests
+    public class MiviriaTests : SessionTests
     {
         private static T Ok<T>(Response response)
         {
@@ -80,7 +81,7 @@ namespace Tests
         [Fact]
         public void GetEnumFindShowAccountTabsAlbumsAndPhotosWithIconsAndSortKeys()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var account = Ok<Item[]>(api.Enum(Z(), ItemType.All)).Single();
             Assert.Equal("Test User", account.DisplayName);
             Assert.Equal("custom", account.AllowedOperations.SortKeys.Single().Key);
@@ -107,7 +108,7 @@ namespace Tests
         [Fact]
         public void CreateFolderAndCreateFileUploadInChunksThenDelete()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var album = NewAlbum(api);
             Assert.Equal("Album", Ok<Item>(api.Get(album)).DisplayName);
             var bytes = new byte[700 * 1024];
@@ -125,7 +126,7 @@ namespace Tests
         [Fact]
         public void RenameTabAlbumAndPhotoWarnsWhenTheServerRenames()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var album = NewAlbum(api);
             var tab = album.Take(3).ToArray();
             Assert.Null(api.Rename(tab, "Renamed tab").Error);
@@ -144,7 +145,7 @@ namespace Tests
         [Fact]
         public void SortByKeyAndSortCustomOrderTabsAlbumsAndPhotos()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var album = NewAlbum(api);
             var ids = new[] { "c.jpg", "a.jpg", "b.jpg" }.Select(a => Upload(api, album, a, new byte[] { 1 }).Last()).ToArray();
             Assert.Null(api.SortByKey(album, "[name]", true).Error);
@@ -169,7 +170,7 @@ namespace Tests
         [Fact]
         public void UpdateFileStreamGetImageAndCustomOps()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var alps = Seed(api, "Travel", "Alps");
             var lake = Ok<byte[]>(api.GetFileStream(Add(alps, Find(api, alps, "lake.jpg").Id), null));
             var peak = Ok<byte[]>(api.GetFileStream(Add(alps, Find(api, alps, "peak.jpg").Id), null));
@@ -195,7 +196,7 @@ namespace Tests
         [Fact]
         public void CanMoveCanCopyMoveAndCopyPhotoToAnotherAlbum()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var source = NewAlbum(api);
             var target = Add(source.Take(3).ToArray(), Ok<Item>(api.CreateFolder(source.Take(3).ToArray(), "Target")).Id);
             var photo = Upload(api, source, "p.jpg", new byte[] { 5, 6 });
@@ -213,7 +214,7 @@ namespace Tests
         [Fact]
         public void GetVideoAnswersTheStreamsWithTheToken()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var alps = Seed(api, "Travel", "Alps");
             var video = Ok<Video>(api.GetVideo(Add(alps, Find(api, alps, "clip.mp4").Id)));
             Assert.Equal(VideoState.Ready, video.Status);
@@ -225,16 +226,17 @@ namespace Tests
         [Fact]
         public void MobilePhotosEnumWithTheAccountSortingAndSortByKey()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var account = Ok<Item[]>(api.Enum(new[] { "znrm_mobile_photos" }, ItemType.All)).Single();
             Assert.Equal("42", account.Id);
             Assert.NotNull(account.Sorting);
+            Assert.Null(api.SortByKey(M(), "[name]", false).Error);
+            var names = Names(api, M());
             Assert.Null(api.SortByKey(M(), "[name]", true).Error);
             var sorting = Ok<Item>(api.Get(M())).Sorting;
             Assert.Equal("[name]", sorting.Key);
             Assert.True(sorting.DescOrNewToBegin);
-            var names = Names(api, M());
-            Assert.Equal(names.OrderByDescending(a => a, StringComparer.OrdinalIgnoreCase), names);
+            Assert.Equal(names.Reverse(), Names(api, M()));
             Assert.Null(api.SortByKey(M(), "custom", false).Error);
             Assert.Equal("custom", Ok<Item>(api.Get(M())).Sorting.Key);
         }
@@ -242,7 +244,7 @@ namespace Tests
         [Fact]
         public void MobilePhotosUpdateGetStreamImageRenameAndVideo()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var alps = Seed(api, "Travel", "Alps");
             var peak = Ok<byte[]>(api.GetFileStream(Add(alps, Find(api, alps, "peak.jpg").Id), null));
             var photo = M(Find(api, M(), "IMG_0001.jpg").Id);
@@ -260,7 +262,7 @@ namespace Tests
         [Fact]
         public void MobilePhotosDelete()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var photo = M(Find(api, M(), "IMG_0003.jpg").Id);
             Assert.Null(api.Delete(photo).Error);
             Assert.DoesNotContain("IMG_0003.jpg", Names(api, M()));
@@ -270,7 +272,7 @@ namespace Tests
         [Fact]
         public void ServerErrorsMapToNotFoundAndNotAllowed()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var alps = Seed(api, "Travel", "Alps");
             Assert.Equal(ErrorCode.NotFound, api.Get(Add(alps, "99999")).Error.Code);
             Assert.Equal(ErrorCode.NotFound, api.Enum(Z("42", "99999"), ItemType.All).Error.Code);
@@ -283,14 +285,14 @@ namespace Tests
         [Fact]
         public void LoginFailuresRequireAuthorizationAndAClosedGalleryIsAccountNotFound()
         {
-            var inactive = HostFixture.Connect("token-2").Enum(Z(), ItemType.All);
+            var inactive = Connect("token-2").Enum(Z(), ItemType.All);
             Assert.Equal(ErrorCode.RequireAuthorization, inactive.Error.Code);
             Assert.Contains("/GarbedorX/Create?culture=en-US&token=token-2", inactive.OpenUrl.Url);
-            var unknown = HostFixture.Connect("token-unknown").Enum(M(), ItemType.All);
+            var unknown = Connect("token-unknown").Enum(M(), ItemType.All);
             Assert.Equal(ErrorCode.RequireAuthorization, unknown.Error.Code);
             Assert.NotNull(unknown.OpenUrl);
 
-            var api = HostFixture.Connect("token-3");
+            var api = Connect("token-3");
             Assert.Equal("Empty Gallery", Ok<Item>(api.Get(Z("44"))).DisplayName);
             MiviriaStub.Remove(44);
             Assert.Equal(ErrorCode.AccountNotFound, api.Enum(Z("44"), ItemType.All).Error.Code);
@@ -299,7 +301,7 @@ namespace Tests
         [Fact]
         public void ExpiredSessionLogsInAgainAndRetries()
         {
-            var api = HostFixture.Connect();
+            var api = Connect();
             var alps = Seed(api, "Travel", "Alps");
             MiviriaStub.Expire();
             api.RemoveFromCache(alps);

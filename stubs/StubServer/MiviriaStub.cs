@@ -195,7 +195,7 @@ namespace StubServer
         static Album ToAlbum(Rec r)
         {
             var photos = Children(r.Id);
-            int cover = recs.ContainsKey(r.Cover) ? r.Cover : photos.Select(a => a.Id).FirstOrDefault();
+            int cover = r.Cover != 0 && recs.ContainsKey(r.Cover) ? r.Cover : photos.Select(a => a.Id).FirstOrDefault();
             return new Album
             {
                 ID = r.Id, Name = r.Name, PageUrl = Files + "page/" + r.Id, Changed = r.Changed, Inserted = r.Inserted, Photos = photos.Count,
