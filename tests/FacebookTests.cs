@@ -10,7 +10,7 @@ namespace Tests
     // An account token starting with "fb" has a Facebook link (account stand-in); the Graph stand-in seeds the albums
     // Profile Pictures (everyone), Holidays (friends), Family (friends_of_friends), Work (custom), one photo each, two per page.
     [Collection("host")]
-    public class FacebookTests
+    public class FacebookTests : SessionTests
     {
         private static T Ok<T>(Response response)
         {
@@ -36,7 +36,7 @@ namespace Tests
         [Fact]
         public void TokenWithoutFacebookLinkRequiresAuthorization()
         {
-            var response = HostFixture.Connect("nolink-fb").Enum(Path(), ItemType.All);
+            var response = Connect("nolink-fb").Enum(Path(), ItemType.All);
             Assert.Equal(ErrorCode.RequireAuthorization, response.Error.Code);
             Assert.Contains("LoginToFacebook?token=nolink-fb", response.OpenUrl.Url);
         }
@@ -44,7 +44,7 @@ namespace Tests
         [Fact]
         public void EnumListsAccountEveryPageOfAlbumsAndPhotos()
         {
-            var api = HostFixture.Connect("fb-enum");
+            var api = Connect("fb-enum");
             var account = Ok<Item[]>(api.Enum(Path(), ItemType.All)).Single();
             Assert.Equal("Graph Stand-in User", account.DisplayName);
             var albums = Ok<Item[]>(api.Enum(Path(account.Id), ItemType.All));
@@ -60,7 +60,7 @@ namespace Tests
         [Fact]
         public void GetAndFindAnswerAccountAlbumAndPhoto()
         {
-            var api = HostFixture.Connect("fb-get");
+            var api = Connect("fb-get");
             var account = Account(api);
             Assert.Equal("Graph Stand-in User", Ok<Item>(api.Get(Path(account))).DisplayName);
             var album = Album(api, account, "holidays");
@@ -72,7 +72,7 @@ namespace Tests
         [Fact]
         public void CreateFolderAndCreateFileAddAlbumAndPhoto()
         {
-            var api = HostFixture.Connect("fb-create");
+            var api = Connect("fb-create");
             var account = Account(api);
             var name = "Trip " + Guid.NewGuid().ToString("N").Substring(0, 8);
             var album = Ok<Item>(api.CreateFolder(Path(account), name));
@@ -90,7 +90,7 @@ namespace Tests
         [Fact]
         public void GetFileStreamGivesTallestImageAndGetImageGivesPictures()
         {
-            var api = HostFixture.Connect("fb-image");
+            var api = Connect("fb-image");
             var account = Account(api);
             var album = Album(api, account, "Work");
             var photo = Path(account, album, Ok<Item[]>(api.Enum(Path(account, album), ItemType.All))[0].Id);
@@ -105,7 +105,7 @@ namespace Tests
         [Fact]
         public void DeleteRemovesOwnPhotoAndDeniesOthersWithLink()
         {
-            var api = HostFixture.Connect("fb-delete");
+            var api = Connect("fb-delete");
             var account = Account(api);
             var album = Ok<Item>(api.CreateFolder(Path(account), "Delete " + Guid.NewGuid().ToString("N"))).Id;
             var holidays = Album(api, account, "Holidays");
@@ -121,7 +121,7 @@ namespace Tests
         [Fact]
         public void OperationsFacebookRefusesAnswerNotAllowed()
         {
-            var api = HostFixture.Connect("fb-refused");
+            var api = Connect("fb-refused");
             var account = Account(api);
             var album = Album(api, account, "Holidays");
             var photo = Path(account, album, Ok<Item[]>(api.Enum(Path(account, album), ItemType.All))[0].Id);
@@ -136,7 +136,7 @@ namespace Tests
         [Fact]
         public void RevokedFacebookTokenRequiresAuthorization()
         {
-            var api = HostFixture.Connect("fb-revoked");
+            var api = Connect("fb-revoked");
             var account = Account(api);
             var request = WebRequest.Create("http://localhost:82/graph/me/permissions?access_token=fbtoken-fb-revoked");
             request.Method = "DELETE";
@@ -144,6 +144,18 @@ namespace Tests
             var response = api.GetImage(Path(account), 100, 100);
             Assert.Equal(ErrorCode.RequireAuthorization, response.Error.Code);
             Assert.Contains("LoginToFacebook", response.OpenUrl.Url);
+        }
+
+        [Fact]
+        public void NewerFacebookTokenOfAnotherSessionRebuildsService()
+        {
+            var api = Connect("fb-valid:1");
+            var account = Account(api);
+            Account(Connect("fb-valid:2"));
+            var request = WebRequest.Create("http://localhost:82/graph/me/permissions?access_token=fbtoken-fb-valid:1");
+            request.Method = "DELETE";
+            request.GetResponse().Close();
+            Assert.Equal(0xFF, Ok<byte[]>(api.GetImage(Path(account), 100, 100))[0]);
         }
     }
 }

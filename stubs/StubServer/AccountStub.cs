@@ -1,7 +1,8 @@
 // Stand-in for the account (sign-in) server at http://localhost:82/api/account.svc/v1, for tests and offline runs.
-// A plain stand-in: each access token (sent as ZAPassword) is an account, given an ID when first seen. A token starting
-// with "fb" has a Facebook link: its details hold Facebook.UserID "fbuser-<token>" and the Graph token "fbtoken-<token>"
-// (what the Graph stand-in accepts); another token has no details.
+// A plain stand-in: each access token (sent as ZAPassword) is an account, given an ID when first seen; a token
+// "<account>:<session>" is one more session of the account "<account>". A token starting with "fb" has a Facebook link:
+// its details hold Facebook.UserID "fbuser-<account>" and the Graph token "fbtoken-<token>" of the account's latest new
+// token (what the Graph stand-in accepts); another token has no details.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,14 +64,23 @@ namespace StubServer
                 Account account;
                 if (!accounts.TryGetValue(token, out account))
                 {
-                    account = new Account { ID = nextId++ };
+                    var name = token.Split(':')[0];
+                    if (!accounts.TryGetValue(name, out account))
+                    {
+                        account = new Account { ID = nextId++ };
+                        accounts.Add(name, account);
+                    }
+                    accounts[token] = account;
                     if (token.StartsWith("fb"))
                     {
-                        account.Details.Add(new AccountDetail { Code = "Facebook.UserID", Value = "fbuser-" + token });
-                        account.Details.Add(new AccountDetail { Code = "Facebook.AccessToken", Value = "fbtoken-" + token });
-                        account.Details.Add(new AccountDetail { Code = "Garbedor.Facebook.AccessToken", Service = Services.GARBEDOR, Value = "fbtoken-" + token });
+                        // a new session links Facebook anew: the account answers its latest Facebook token
+                        account.Details = new List<AccountDetail>
+                        {
+                            new AccountDetail { Code = "Facebook.UserID", Value = "fbuser-" + name },
+                            new AccountDetail { Code = "Facebook.AccessToken", Value = "fbtoken-" + token },
+                            new AccountDetail { Code = "Garbedor.Facebook.AccessToken", Service = Services.GARBEDOR, Value = "fbtoken-" + token }
+                        };
                     }
-                    accounts.Add(token, account);
                 }
                 return account;
             }
