@@ -40,5 +40,3 @@ namespace WcfServiceLibrary
 
     public class AbortException : Exception { }
 }
-
-namespace WcfServiceLibrary.Pipe { }
