@@ -12,12 +12,6 @@ namespace Tests
     [Collection("host")]
     public class FacebookTests : SessionTests
     {
-        private static T Ok<T>(Response response)
-        {
-            Assert.Null(response.Error);
-            return (T)response.Result;
-        }
-
         private static string[] Path(params string[] path)
         {
             return new[] { "fb" }.Concat(path).ToArray();

@@ -92,6 +92,13 @@ namespace Tests
             return api;
         }
 
+        // the result of a response that must not be an error
+        protected static T Ok<T>(Response response)
+        {
+            Assert.Null(response.Error);
+            return (T)response.Result;
+        }
+
         public void Dispose()
         {
             sessions.ForEach(a => a.Close());

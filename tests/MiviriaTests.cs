@@ -16,12 +16,6 @@ namespace Tests
     [Collection("host")]
     public class MiviriaTests : SessionTests
     {
-        private static T Ok<T>(Response response)
-        {
-            Assert.Null(response.Error);
-            return (T)response.Result;
-        }
-
         private static string[] Z(params string[] path)
         {
             return new[] { "znrm" }.Concat(path).ToArray();
