@@ -230,19 +230,30 @@ namespace Tests
         }
 
         [Fact]
-        public void StreamUpdatesAndSortingAreNotAllowed()
+        public void UpdateMainStreamAltStreamAndImage()
         {
             var folder = Folder();
             var file = File(folder, "s.txt", new byte[] { 1 });
+            Ok(api.UpdateFileStream(file, new byte[] { 2, 3 }, null));
+            Assert.Equal(new byte[] { 2, 3 }, (byte[])Ok(api.GetFileStream(file, null)));
+            Assert.Equal(file.Last(), ((Item[])Ok(api.Enum(folder, ItemType.All))).Single().Id);
+
             var temp = Path.GetTempFileName();
-            Assert.Equal(ErrorCode.NotAllowed, api.UpdateFileStream(file, new byte[] { 2 }, "").Error.Code);
-            Assert.Equal(ErrorCode.NotAllowed, api.File_UpdateFileStream(file, temp, "").Error.Code);
-            Assert.Equal(ErrorCode.NotAllowed, WritePipe(new byte[] { 2 }, name => api.Pipe_UpdateFileStream(file, name, "")).Error.Code);
-            Assert.Equal(ErrorCode.NotAllowed, WritePipe(Jpeg(2, 2), name => api.Pipe_UpdateImage(file, name)).Error.Code);
+            System.IO.File.WriteAllBytes(temp, new byte[] { 5, 6, 7 });
+            Ok(api.File_UpdateFileStream(file, temp, "notes"));
+            System.IO.File.Delete(temp);
+            Assert.Equal(3, ((Item)Ok(api.Get(file))).AltStreams.Single(a => a.Name == "notes").Size);
+            Ok(WritePipe(new byte[] { 4 }, name => api.Pipe_UpdateFileStream(file, name, "notes")));
+            Assert.Equal(new byte[] { 4 }, (byte[])Ok(api.GetFileStream(file, "notes")));
+            Assert.Equal(new byte[] { 2, 3 }, (byte[])Ok(api.GetFileStream(file, null)));
+
+            Ok(WritePipe(Jpeg(40, 90), name => api.Pipe_UpdateImage(file, name)));
+            Assert.Equal(new System.Drawing.Size(40, 90), SizeOf((byte[])Ok(api.GetImage(file, 0, 0))));
+            Assert.Single((Item[])Ok(api.Enum(folder, ItemType.All)));
+
+            Assert.Equal(ErrorCode.NotAllowed, api.UpdateFileStream(folder, new byte[] { 2 }, null).Error.Code);
             Assert.Equal(ErrorCode.NotAllowed, api.SortByKey(folder, "name", false).Error.Code);
             Assert.Equal(ErrorCode.NotAllowed, api.SortCustom(folder, new[] { file.Last() }).Error.Code);
-            System.IO.File.Delete(temp);
-            Assert.Equal(new byte[] { 1 }, (byte[])Ok(api.GetFileStream(file, "")));
         }
 
         [Fact]
@@ -365,6 +376,7 @@ namespace Tests
         {
             var folder = Folder();
             var child = Folder(folder);
+            var file = File(child, "c.txt", new byte[] { 1 });
             api.RemoveFromCache(acc);
             Ok(api.Get(folder));
             Ok(api.Enum(folder, ItemType.All));
@@ -373,6 +385,8 @@ namespace Tests
             Assert.NotEqual("one", ((Item)Ok(api.Get(child))).DisplayName);
             Ok(api.UpdateMetadata(child, "k", "1"));
             Assert.Equal("one", ((Item[])Ok(api.Enum(folder, ItemType.All))).Single().DisplayName);
+            Ok(api.Get(file));
+            Assert.Equal(ErrorCode.NotAllowed, api.Enum(file, ItemType.All).Error.Code);
 
             RenameElsewhere(child, "two");
             Assert.Equal("one", ((Item)Ok(api.Get(child))).DisplayName);

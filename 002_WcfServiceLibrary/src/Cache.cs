@@ -46,13 +46,13 @@ namespace WcfServiceLibrary
             }
         }
 
-        // Children of path, only when all of them are cached (count = the cached parent's Files + Folders), else null.
+        // Children of a folder, only when all of them are cached (count = the cached parent's Files + Folders), else null.
         public Item[] Enum(string[] path)
         {
             lock (items)
             {
                 var parent = Get(path);
-                if (parent == null || parent.Count == null)
+                if (parent == null || !parent.Type.HasFlag(ItemType.Folder) || parent.Count == null)
                 {
                     return null;
                 }

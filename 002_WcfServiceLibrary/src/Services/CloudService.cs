@@ -453,12 +453,29 @@ namespace WcfServiceLibrary.Services
 
 		public Response UpdateFileStream(string[] path, Stream stream, string streamName)
 		{
-			return Response.NotAllowed;
+			CheckPath( path );
+
+			WcfServiceLibrary.Cloud.Item srcItem;
+			{
+				var result = api.Get( token, path );
+				CheckResult( result.Error, result.Warning, null );
+				srcItem = result.Object;
+			}
+
+			if( srcItem.Type != WcfServiceLibrary.Cloud.ItemType.File || !srcItem.Security.Write ) {
+				return Response.NotAllowed;
+			}
+			//upload as CreateFile does: a same-name file is replaced, "<name>:<stream>" is its alt stream
+			var response = CreateFile( Helper.PathParent( path ), string.IsNullOrEmpty( streamName ) ? srcItem.Name : srcItem.Name + ":" + streamName, stream );
+			if( response.Error != null ) {
+				return response;
+			}
+			return Response.OK;
 		}
 
 		public Response UpdateImage(string[] path, Stream stream)
 		{
-			return Response.NotAllowed;
+			return UpdateFileStream( path, stream, null );
 		}
 
 		public Response Rename(string[] path, string name)
