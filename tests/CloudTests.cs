@@ -321,7 +321,8 @@ namespace Tests
             Assert.Equal(ErrorCode.NotAllowed, api.Commit(acc).Error.Code);
         }
 
-        static byte[] Mp4(int seconds, int width, int height)
+        // an MP4's 'mvhd' and 'tkhd' boxes (the Miviria tests upload it too)
+        internal static byte[] Mp4(int seconds, int width, int height)
         {
             var ms = new MemoryStream();
             Action<string, int[]> box = (name, words) =>

@@ -221,8 +221,8 @@ namespace StubServer
             return -1;
         }
 
-        // video info of an MP4: duration from 'mvhd', the picture size from 'tkhd'
-        static WcfServiceLibrary.Cloud.Video ReadVideo(byte[] d)
+        // video info of an MP4: duration from 'mvhd', the picture size from 'tkhd' (the Miviria stand-in reads its videos with it too)
+        internal static WcfServiceLibrary.Cloud.Video ReadVideo(byte[] d)
         {
             try
             {

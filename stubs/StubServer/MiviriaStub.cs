@@ -1,5 +1,5 @@
 // Stand-in for Miviria's CloudConnector SOAP API (http://localhost:82/services/zpsx/cloudconnector.asmx) and its plain URLs
-// (chunked upload /Upload/AcceptCC, originals and thumbnails under /miviria/), for tests and offline runs. It keeps in memory
+// (chunked upload /Upload/AcceptCC, originals, thumbnails and videos under /miviria/), for tests and offline runs. It keeps in memory
 // the gallery of account 42 (token "token-1": tabs, albums, photos with bytes, mobile photos) and the empty gallery of account 44
 // ("token-3"); "token-2" has no gallery, other tokens fail to log in. Every call but Login needs the session cookie Login sets.
 using System;
@@ -62,7 +62,7 @@ namespace StubServer
         // 'u' account (children: tabs), 'm' the mobile photos (id 0), 't' tab, 'a' album, 'p' photo
         class Rec
         {
-            public int Id, Parent = -1, Cover, Width, Height, Length;
+            public int Id, Parent = -1, Cover, Width, Height;
             public char Kind;
             public string Name, Sorting;
             public DateTime Inserted = DateTime.Now, Changed = DateTime.Now;
@@ -135,7 +135,12 @@ namespace StubServer
             var r = new Rec { Kind = 'p', Parent = album, Name = name, Bytes = bytes, Video = video };
             if (r.Video)
             {
-                r.Width = 1280; r.Height = 720; r.Length = 12;
+                // an MP4's picture size, read as the Cloud stand-in reads it
+                var v = CloudStub.ReadVideo(bytes);
+                if (v != null)
+                {
+                    r.Width = v.Streams[0].Width; r.Height = v.Streams[0].Height;
+                }
             }
             else
             {
@@ -375,10 +380,12 @@ namespace StubServer
             {
                 var r = Find(request.Body.photoId, 'p');
                 if (!r.Video) throw new MiviriaError("E_MIVIRIA_OPERATIONNOTALLOWED");
+                // a video that is not a readable MP4 failed to process
+                var v = CloudStub.ReadVideo(r.Bytes);
                 return new WcfServiceLibrary.Miviria.Video
                 {
-                    Length = r.Length, Status = State.Ready,
-                    Streams = new[] { new VideoStream { Width = r.Width, Height = r.Height, Size = r.Bytes.Length, Url = Files + "video/" + r.Id + "?q=" + r.Height } }
+                    Length = v == null ? 0 : (int)v.Length.TotalSeconds, Status = v == null ? State.Failed : State.Ready,
+                    Streams = v == null ? null : new[] { new VideoStream { Width = r.Width, Height = r.Height, Size = r.Bytes.Length, Url = Files + "video/" + r.Id + "?q=" + r.Height } }
                 };
             });
         }
@@ -432,27 +439,29 @@ namespace StubServer
             return -1;
         }
 
-        // GET /miviria/original/{id} and /miviria/thumb/{id}/{width}/{height} (session cookie required)
+        // GET /miviria/original/{id} and /miviria/thumb/{id}/{width}/{height} (session cookie required),
+        // /miviria/video/{id}?q={height}&zaToken={token} (the token the services append)
         static void Serve(HttpListenerContext context)
         {
             var parts = context.Request.Url.AbsolutePath.Trim('/').Split('/');
+            var video = parts.Length > 1 && parts[1] == "video";
             byte[] bytes;
             lock (sync)
             {
                 Rec r;
                 int w = 0, h = 0;
-                if (SessionOf(context.Request.Headers["Cookie"]) == null)
+                if (video ? !users.ContainsKey(context.Request.QueryString["zaToken"] ?? "") : SessionOf(context.Request.Headers["Cookie"]) == null)
                 {
                     context.Response.StatusCode = 401;
                     bytes = Encoding.UTF8.GetBytes("E_MIVIRIA_NEEDLOGIN");
                 }
                 else if (parts.Length < 3 || !recs.TryGetValue(int.TryParse(parts[2], out w) ? w : -1, out r) || r.Kind != 'p'
-                    || (parts[1] == "thumb" ? parts.Length != 5 || !int.TryParse(parts[3], out w) || !int.TryParse(parts[4], out h) : parts[1] != "original"))
+                    || (parts[1] == "thumb" ? parts.Length != 5 || !int.TryParse(parts[3], out w) || !int.TryParse(parts[4], out h) : video ? !r.Video : parts[1] != "original"))
                 {
                     context.Response.StatusCode = 404;
                     bytes = Encoding.UTF8.GetBytes("E_MIVIRIA_UNKNOWNPHOTOID");
                 }
-                else if (parts[1] == "original")
+                else if (parts[1] != "thumb")
                     bytes = r.Bytes;
                 else
                 {
