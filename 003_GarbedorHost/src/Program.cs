@@ -24,10 +24,6 @@ namespace GarbedorHost
             {
                 EventWaitHandle exitEvent = OpenEvent();
 
-                if (args.Length == 0)
-                {
-                    return;
-                }
                 string key = args[0];
                 var binding = new NetTcpBinding(SecurityMode.None)
                 {
@@ -93,7 +89,7 @@ namespace GarbedorHost
             { }
             catch (Exception ex)
             {
-                Console.Error.WriteLine("GarbedorHost: Error: " + ex.Message);
+                MessageBox.Show(ex.Message, "GarbedorHost: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         static EventWaitHandle OpenEvent()
