@@ -1,4 +1,3 @@
-using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -8,15 +7,6 @@ namespace TortaTec.TestService
     public interface ITestService
     {
         [OperationContract] int Add(int a, int b);
-        [OperationContract] string GetData(int value);
-        [OperationContract] CompositeType GetDataUsingDataContract(CompositeType composite);
-    }
-
-    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/WcfServiceLibrary")]
-    public class CompositeType
-    {
-        [DataMember] public bool BoolValue;
-        [DataMember] public string StringValue;
     }
 
     public class TestServiceClient : ClientBase<ITestService>, ITestService
@@ -26,7 +16,5 @@ namespace TortaTec.TestService
         }
 
         public int Add(int a, int b) => Channel.Add(a, b);
-        public string GetData(int value) => Channel.GetData(value);
-        public CompositeType GetDataUsingDataContract(CompositeType composite) => Channel.GetDataUsingDataContract(composite);
     }
 }

@@ -26,28 +26,10 @@ namespace WcfServiceLibrary.InsightAccount
     public class QuaretixAccount
     {
         [DataMember]
-        public CustomerTypes CustomerType { get; set; }
-
-        [DataMember]
-        public string Email { get; set; }
-
-        [DataMember]
         public ulong ID { get; set; }
 
         [DataMember]
-        public bool IsNew { get; set; }
-
-        [DataMember]
         public string Language { get; set; }
-
-        [DataMember]
-        public string Password { get; set; }
-
-        [DataMember]
-        public string PasswordHash { get; set; }
-
-        [DataMember]
-        public AccountStates? State { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
@@ -60,32 +42,6 @@ namespace WcfServiceLibrary.InsightAccount
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class AccessTokenResponse : Response
     {
-        [DataMember]
-        public string AccessToken { get; set; }
-
-        [DataMember]
-        public QuaretixAccount Account { get; set; }
-
-        [DataMember]
-        public AccountOperationErrors? AccountOperationError { get; set; }
-
-        [DataMember]
-        public AccessTokenErrors? Error { get; set; }
-
-        [DataMember]
-        public string ErrorDescription { get; set; }
-
-        [DataMember]
-        public uint ExpiresIn { get; set; }
-
-        [DataMember]
-        public string RefreshToken { get; set; }
-
-        [DataMember]
-        public string Scope { get; set; }
-
-        [DataMember]
-        public TokenTypes TokenType { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
@@ -96,93 +52,41 @@ namespace WcfServiceLibrary.InsightAccount
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class LicenseUsagesResponse : AccountResponse
     {
-        [DataMember]
-        public LicenseUsage[] LicenseUsages { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class LicenseMlConfigurationOption
     {
-        [DataMember]
-        public object DefaultValue { get; set; }
-
-        [DataMember]
-        public bool Enabled { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class AccountAvatarResponse : AccountResponse
     {
-        [DataMember]
-        public AccountAvatar Avatar { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class AccountAvatar
     {
-        [DataMember]
-        public DateTimeOffset? DateChanged { get; set; }
-
-        [DataMember]
-        public byte[] Image { get; set; }
-
-        [DataMember]
-        public string ImageUri { get; set; }
-
-        [DataMember]
-        public Size Size { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class AccountLicensesResponse : AccountResponse
     {
-        [DataMember]
-        public License[] Licenses { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class MailingListSubscriptionsResponse : AccountResponse
     {
-        [DataMember]
-        public string Language { get; set; }
-
-        [DataMember]
-        public MailingListSubscription[] Subscriptions { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class MailingListSubscription
     {
-        [DataMember]
-        public MailingCategories Category { get; set; }
-
-        [DataMember]
-        public string CategoryName { get; set; }
-
-        [DataMember]
-        public DateTimeOffset? DateLastChange { get; set; }
-
-        [DataMember]
-        public DateTimeOffset? DateSubscribed { get; set; }
-
-        [DataMember]
-        public DateTimeOffset? DateUnsubscribed { get; set; }
-
-        [DataMember]
-        public string Language { get; set; }
-
-        [DataMember]
-        public EmailSubscriptionStates State { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
     public class NotificationsResponse : AccountResponse
     {
-        [DataMember]
-        public Notification[] Notifications { get; set; }
-
-        [DataMember]
-        public uint UpdateInterval { get; set; }
     }
 
     [DataContract(Namespace = "http://quaretix.com/insight/account/2013/07/v1")]
@@ -251,15 +155,6 @@ namespace WcfServiceLibrary.InsightAccount
 
     [DataContract(Name = "Size", Namespace = "http://schemas.datacontract.org/2004/07/System.Drawing")]
     public class Size
-    {
-        [DataMember]
-        public int height { get; set; }
-
-        [DataMember]
-        public int width { get; set; }
-    }
-
-    public interface AccountServiceChannel : AccountService, IClientChannel
     {
     }
 

@@ -58,10 +58,6 @@ namespace WcfServiceLibrary.Messenger
         public Message[] Object { get; set; }
     }
 
-    public interface IMessengerChannel : IMessenger, IClientChannel
-    {
-    }
-
     public class MessengerClient : ClientBase<IMessenger>
     {
         public MessengerClient(Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress)
