@@ -69,6 +69,7 @@ namespace StubServer
             public bool Public = true, Password, Download = true, Video;
             public WatermarkType Watermark;
             public byte[] Bytes;
+            public WcfServiceLibrary.Cloud.Video Clip;  // a video's MP4 info, null when its bytes are no readable MP4
             public List<int> Custom = new List<int>();
         }
 
@@ -135,11 +136,11 @@ namespace StubServer
             var r = new Rec { Kind = 'p', Parent = album, Name = name, Bytes = bytes, Video = video };
             if (r.Video)
             {
-                // an MP4's picture size, read as the Cloud stand-in reads it
-                var v = CloudStub.ReadVideo(bytes);
-                if (v != null)
+                // read as the Cloud stand-in reads it
+                r.Clip = CloudStub.ReadVideo(bytes);
+                if (r.Clip != null)
                 {
-                    r.Width = v.Streams[0].Width; r.Height = v.Streams[0].Height;
+                    r.Width = r.Clip.Streams[0].Width; r.Height = r.Clip.Streams[0].Height;
                 }
             }
             else
@@ -381,7 +382,7 @@ namespace StubServer
                 var r = Find(request.Body.photoId, 'p');
                 if (!r.Video) throw new MiviriaError("E_MIVIRIA_OPERATIONNOTALLOWED");
                 // a video that is not a readable MP4 failed to process
-                var v = CloudStub.ReadVideo(r.Bytes);
+                var v = r.Clip;
                 return new WcfServiceLibrary.Miviria.Video
                 {
                     Length = v == null ? 0 : (int)v.Length.TotalSeconds, Status = v == null ? State.Failed : State.Ready,
