@@ -321,34 +321,18 @@ namespace Tests
             Assert.Equal(ErrorCode.NotAllowed, api.Commit(acc).Error.Code);
         }
 
-        // an MP4's 'mvhd' and 'tkhd' boxes (the Miviria tests upload it too)
-        internal static byte[] Mp4(int seconds, int width, int height)
-        {
-            var ms = new MemoryStream();
-            Action<string, int[]> box = (name, words) =>
-            {
-                var body = words.SelectMany(w => BitConverter.GetBytes(w).Reverse()).ToArray();
-                ms.Write(BitConverter.GetBytes(8 + body.Length).Reverse().ToArray(), 0, 4);
-                ms.Write(Encoding.ASCII.GetBytes(name), 0, 4);
-                ms.Write(body, 0, body.Length);
-            };
-            box("mvhd", new[] { 0, 0, 0, 1000, seconds * 1000 });
-            box("tkhd", new int[19].Concat(new[] { width << 16, height << 16 }).ToArray());
-            return ms.ToArray();
-        }
-
         [Fact]
         public void GetVideoGivesLengthInSecondsAndStreams()
         {
             var folder = Folder();
-            var clip = File(folder, "clip.mp4", Mp4(75, 640, 360));
+            var clip = File(folder, "clip.mp4", MiviriaStub.Mp4(75, 640, 360));
             Assert.Equal(FileType.Video, ((Item)Ok(api.Get(clip))).FileType);
             var video = (Video)Ok(api.GetVideo(clip));
             Assert.Equal(75, video.Length);
             Assert.Equal(VideoState.Ready, video.Status);
             var stream = video.Streams.Single();
             Assert.Equal(360, stream.Height);
-            Assert.Equal(Mp4(75, 640, 360), new WebClient().DownloadData(stream.Url));
+            Assert.Equal(MiviriaStub.Mp4(75, 640, 360), new WebClient().DownloadData(stream.Url));
             Assert.Equal(ErrorCode.NotAllowed, api.GetVideo(File(folder, "n.txt", new byte[] { 1 })).Error.Code);
         }
 

@@ -209,14 +209,14 @@ namespace Tests
         public void GetVideoAnswersTheStreamsWithTheToken()
         {
             var api = Connect();
-            var clip = Upload(api, NewAlbum(api), "walk.mp4", CloudTests.Mp4(75, 640, 360));
+            var clip = Upload(api, NewAlbum(api), "walk.mp4", MiviriaStub.Mp4(75, 640, 360));
             Assert.Equal(640, Ok<Item>(api.Get(clip)).ImageInfo.Width);
             var video = Ok<Video>(api.GetVideo(clip));
             Assert.Equal(VideoState.Ready, video.Status);
             Assert.Equal(75, video.Length);
             Assert.Equal(360, video.Streams.Single().Height);
             Assert.EndsWith("&zaToken=token-1", video.Streams[0].Url);
-            Assert.Equal(CloudTests.Mp4(75, 640, 360), new System.Net.WebClient().DownloadData(video.Streams[0].Url));
+            Assert.Equal(MiviriaStub.Mp4(75, 640, 360), new System.Net.WebClient().DownloadData(video.Streams[0].Url));
         }
 
         [Fact]
@@ -251,8 +251,11 @@ namespace Tests
             Assert.Equal(ErrorCode.Renamed, response.Warning.Code);
             Assert.Equal("VID_0002 (2)", response.Warning.Message);
             var video = Ok<Video>(api.GetVideo(M(Find(api, M(), "VID_0002.mp4").Id)));
-            Assert.Equal(VideoState.Failed, video.Status);  // its bytes are no readable MP4
-            Assert.Null(video.Streams);
+            Assert.Equal(VideoState.Ready, video.Status);
+            Assert.Equal(30, video.Length);
+            Assert.Equal(new Size(640, 480), new Size(video.Streams.Single().Width, video.Streams[0].Height));
+            Assert.EndsWith("&zaToken=token-1", video.Streams[0].Url);
+            Assert.Equal(MiviriaStub.Mp4(30, 640, 480), new System.Net.WebClient().DownloadData(video.Streams[0].Url));
         }
 
         [Fact]

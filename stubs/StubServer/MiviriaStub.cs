@@ -104,7 +104,7 @@ namespace StubServer
                 AddPhoto(alps.Id, "peak.jpg", Jpeg(600, 800), false);
                 AddPhoto(alps.Id, "clip", new byte[] { 0, 0, 0, 24, 102, 116, 121, 112 }, true);
                 AddPhoto(0, "IMG_0001.jpg", Jpeg(640, 480), false);
-                AddPhoto(0, "VID_0002", new byte[] { 0, 0, 0, 24, 102, 116, 121, 112 }, true);
+                AddPhoto(0, "VID_0002", Mp4(30, 640, 480), true);
                 AddPhoto(0, "IMG_0003.jpg", Jpeg(480, 640), false);
             }
             Stubs.Host(typeof(MiviriaStub), typeof(IMiviriaStub), "services/zpsx/cloudconnector.asmx");
@@ -168,6 +168,22 @@ namespace StubServer
                 bitmap.Save(ms, ImageFormat.Jpeg);
                 return ms.ToArray();
             }
+        }
+
+        // an MP4's 'mvhd' and 'tkhd' boxes (the seeded phone video; the Cloud and Miviria tests upload it too)
+        public static byte[] Mp4(int seconds, int width, int height)
+        {
+            var ms = new MemoryStream();
+            Action<string, int[]> box = (name, words) =>
+            {
+                var body = words.SelectMany(w => BitConverter.GetBytes(w).Reverse()).ToArray();
+                ms.Write(BitConverter.GetBytes(8 + body.Length).Reverse().ToArray(), 0, 4);
+                ms.Write(Encoding.ASCII.GetBytes(name), 0, 4);
+                ms.Write(body, 0, body.Length);
+            };
+            box("mvhd", new[] { 0, 0, 0, 1000, seconds * 1000 });
+            box("tkhd", new int[19].Concat(new[] { width << 16, height << 16 }).ToArray());
+            return ms.ToArray();
         }
 
         static Rec Find(int id, char kind)
