@@ -398,11 +398,11 @@ namespace StubServer
                 var r = Find(request.Body.photoId, 'p');
                 if (!r.Video) throw new MiviriaError("E_MIVIRIA_OPERATIONNOTALLOWED");
                 // a video that is not a readable MP4 failed to process
-                var v = r.Clip;
+                if (r.Clip == null) return new WcfServiceLibrary.Miviria.Video { Status = State.Failed };
                 return new WcfServiceLibrary.Miviria.Video
                 {
-                    Length = v == null ? 0 : (int)v.Length.TotalSeconds, Status = v == null ? State.Failed : State.Ready,
-                    Streams = v == null ? null : new[] { new VideoStream { Width = r.Width, Height = r.Height, Size = r.Bytes.Length, Url = Files + "video/" + r.Id + "?q=" + r.Height } }
+                    Length = (int)r.Clip.Length.TotalSeconds, Status = State.Ready,
+                    Streams = new[] { new VideoStream { Width = r.Width, Height = r.Height, Size = r.Bytes.Length, Url = Files + "video/" + r.Id + "?q=" + r.Height } }
                 };
             });
         }
