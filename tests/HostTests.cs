@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Resources;
 using System.ServiceModel;
@@ -24,6 +25,14 @@ namespace Tests
             api.Ping();
             Assert.Single(HostFixture.Started());
             Assert.False(api.IsBeta());
+            // the host takes only this machine's connections: its ports are closed on every other address
+            foreach (var address in NetworkInterface.GetAllNetworkInterfaces().SelectMany(a => a.GetIPProperties().UnicastAddresses).Select(a => a.Address).Where(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)))
+            {
+                foreach (var port in new[] { 8731, 8732, 8733 })
+                {
+                    Assert.Throws<SocketException>(() => new TcpClient().Connect(address, port));
+                }
+            }
             api.Close();
         }
 

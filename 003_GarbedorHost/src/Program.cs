@@ -32,7 +32,7 @@ namespace GarbedorHost
                     ReaderQuotas = XmlDictionaryReaderQuotas.Max
                 };
 
-                string address = string.Format("net.tcp://localhost:8731/GarbedorHost/CC.{0}", key);
+                string address = string.Format("net.tcp://127.0.0.1:8731/GarbedorHost/CC.{0}", key);
                 hostCC = new ServiceHost(typeof(WcfApiService), new Uri(address));
                 hostCC.AddServiceEndpoint(
                     typeof(IWcfApiService),
@@ -40,7 +40,7 @@ namespace GarbedorHost
                     address);
                 hostCC.Open();
 
-                address = string.Format("net.tcp://localhost:8732/GarbedorHost/Messenger.{0}", key);
+                address = string.Format("net.tcp://127.0.0.1:8732/GarbedorHost/Messenger.{0}", key);
                 hostMsg = new ServiceHost(typeof(WcfMessengerService), new Uri(address));
                 hostMsg.AddServiceEndpoint(
                     typeof(IWcfMessengerService),
@@ -52,7 +52,7 @@ namespace GarbedorHost
                 hostTest = new ServiceHost(typeof(TestService), new Uri(address));
                 hostTest.AddServiceEndpoint(
                     typeof(ITestService),
-                    new BasicHttpBinding(),
+                    new BasicHttpBinding() { HostNameComparisonMode = HostNameComparisonMode.Exact },
                     address);
                 hostTest.Open();
 
