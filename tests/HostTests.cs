@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Resources;
 using System.ServiceModel;
 using System.Threading;
@@ -25,6 +26,8 @@ namespace Tests
             api.Ping();
             Assert.Single(HostFixture.Started());
             Assert.False(api.IsBeta());
+            // its ping thread lets the program end
+            Assert.True(((Thread)typeof(ApiService).GetField("pingThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsBackground);
             // the host takes only this machine's connections: its ports are closed on every other address
             foreach (var address in NetworkInterface.GetAllNetworkInterfaces().SelectMany(a => a.GetIPProperties().UnicastAddresses).Select(a => a.Address).Where(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)))
             {
@@ -34,6 +37,28 @@ namespace Tests
                 }
             }
             api.Close();
+        }
+
+        [Fact]
+        public void NoClientIsKeptForAHostThatDoesNotAnswerAndALaterCallReachesTheHost()
+        {
+            HostFixture.EndHosts();
+            // an application folder whose GarbedorHost.exe ends at once
+            var bin = Path.GetDirectoryName(typeof(ApiService).Assembly.Location);
+            var dir = Path.Combine(Path.GetTempPath(), "HostTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(bin, "TortaTec.dll"), Path.Combine(dir, "TortaTec.dll"));
+            File.Copy(Path.Combine(bin, "WcfServiceLibrary.dll"), Path.Combine(dir, "WcfServiceLibrary.dll"));
+            File.WriteAllText(Path.Combine(dir, "GarbedorHost.exe"), "#!/bin/sh\n");
+            Process.Start("chmod", $"+x \"{Path.Combine(dir, "GarbedorHost.exe")}\"").WaitForExit();
+            dynamic api = Activator.CreateInstance(Assembly.LoadFile(Path.Combine(dir, "TortaTec.dll")).GetType("TortaTec.ApiService"));
+            api.UseDirectCall = true;
+            // no client is given for a host that never answered
+            Assert.ThrowsAny<Exception>(() => { var client = api.Api; });
+            HostFixture.Connect().Close();
+            api.Ping();
+            api.Close();
+            Directory.Delete(dir, true);
         }
 
         [Fact]

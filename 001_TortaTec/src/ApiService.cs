@@ -70,7 +70,7 @@ namespace TortaTec
                             clients.Add(this.api);
                             if (pingThread == null)
                             {
-                                pingThread = new Thread(new ThreadStart(PingThread));
+                                pingThread = new Thread(new ThreadStart(PingThread)) { IsBackground = true };
                                 pingThread.Start();
                             }
                         }
@@ -122,11 +122,12 @@ namespace TortaTec
                 {
                     try
                     {
+                        (api as ICommunicationObject)?.Abort();
                         api = create(binding, endpoint);
                         ping(api);
                         i = 0;
                     }
-                    catch (Exception e2) when (e2 is EndpointNotFoundException || e2 is System.Net.Sockets.SocketException)
+                    catch (Exception e2) when ((e2 is EndpointNotFoundException || e2 is System.Net.Sockets.SocketException) && i > 1)
                     {
                         Thread.Sleep(500);
                         --i;
@@ -136,6 +137,7 @@ namespace TortaTec
             finally
             {
                 GarbedorHostStarter.ReleaseMutex();
+                GarbedorHostStarter.Dispose();
             }
             return api;
         }
@@ -191,8 +193,8 @@ namespace TortaTec
             {
                 clients.Remove(this.api);
             }
-            this.api.OnClose();
-            this.api.Close();
+            this.api?.OnClose();
+            this.api?.Close();
             this.api = null;
         }
 
@@ -579,6 +581,7 @@ namespace TortaTec
             else
             {
                 Response response = null;
+                Exception error = null;
                 ManualResetEvent Signal = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(
                     (o) =>
@@ -587,12 +590,21 @@ namespace TortaTec
                         {
                             response = action();
                         }
+                        catch (Exception e)
+                        {
+                            error = e;
+                        }
                         finally
                         {
                             Signal.Set();
                         }
                     });
                 WaitForSingleObject(Signal.SafeWaitHandle.DangerousGetHandle(), INFINITE);
+                Signal.Close();
+                if (error != null)
+                {
+                    throw error;
+                }
                 return response;
             }
         }

@@ -14,7 +14,9 @@ namespace TortaTec
         public int Add(int a, int b)
         {
             TestService.TestServiceClient c = new TestService.TestServiceClient(new BasicHttpBinding(), new EndpointAddress("http://localhost:8733/GarbedorCloudConnector/TestService"));
-            return c.Add(a,b);
+            var result = c.Add(a,b);
+            c.Close();
+            return result;
         }
 
         public void Error()

@@ -39,8 +39,6 @@ namespace Example
             }
 
             api.Close();
-            // ApiService's ping thread never ends: leave explicitly
-            Environment.Exit(0);
         }
     }
 }
