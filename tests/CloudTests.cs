@@ -155,6 +155,31 @@ namespace Tests
             Assert.Equal(bytes, ReadPipe(api.Pipe_GetFileStream(file, null)));
             var piped = (Item)Ok(WritePipe(bytes, name => api.Pipe_CreateFile(folder, "piped.bin", name)));
             Assert.Equal(bytes, (byte[])Ok(api.GetFileStream(Add(folder, piped.Id), "")));
+            // a source that fails after its first read sends its error once and ends the pipe
+            var packets = new MemoryStream(new byte[64 * 1024]);
+            WcfServiceLibrary.PipeHelper.Write(new FailingStream(bytes), packets);
+            packets.Position = 0;
+            Assert.Equal("lost", Assert.Throws<Exception>(() => WcfServiceLibrary.PipeHelper.Read(packets, new MemoryStream())).Message);
+            // a pipe cut short before its EOF packet is an error, not a shorter file
+            var whole = new MemoryStream();
+            WcfServiceLibrary.PipeHelper.Write(new MemoryStream(bytes), whole);
+            Assert.Throws<IOException>(() => WcfServiceLibrary.PipeHelper.Read(new MemoryStream(whole.ToArray(), 0, (int)whole.Length / 2), new MemoryStream()));
+        }
+
+        class FailingStream : MemoryStream
+        {
+            public FailingStream(byte[] bytes) : base(bytes)
+            {
+            }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                if (Position > 0)
+                {
+                    throw new IOException("lost");
+                }
+                return base.Read(buffer, offset, count);
+            }
         }
 
         [Fact]

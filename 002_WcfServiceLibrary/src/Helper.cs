@@ -73,7 +73,7 @@ namespace WcfServiceLibrary
 		public static string[] PathInsert(string[] path, string add, int index = 0)
 		{
 			var a = path.ToList();
-			a.Insert(0, add);
+			a.Insert(index, add);
 			return a.ToArray();
 		}
 
@@ -137,12 +137,14 @@ namespace WcfServiceLibrary
 
 		public static byte[] Download(string url, string cookie = null)
 		{
-			var webClient = new System.Net.WebClient();
-			if (!string.IsNullOrEmpty(cookie))
+			using (var webClient = new System.Net.WebClient())
 			{
-				webClient.Headers.Add("Cookie", cookie);
+				if (!string.IsNullOrEmpty(cookie))
+				{
+					webClient.Headers.Add("Cookie", cookie);
+				}
+				return webClient.DownloadData(url);
 			}
-			return webClient.DownloadData(url);
 		}
 
 		public static byte[] Upload(string url, byte[] data, int count, CookieContainer cookie = null)
@@ -218,7 +220,6 @@ namespace WcfServiceLibrary
 			int n = 0;
 			long offset = 0;
 			bool eof = false;
-			object result = null;
 			var tasks = new List<Task<object>>();
 
 			//we got a small file - no worries
@@ -265,6 +266,7 @@ namespace WcfServiceLibrary
 					var newTask = Task<object>.Factory.StartNew((a) =>
 					{
 						var data = (UploadOffsetThreadsTask)a;
+						object result = null;
 
 						//upload
 						var url = String.Format("{0}&offset={1}&eof={2}", baseUrl, data.Offset, data.Eof);

@@ -59,7 +59,7 @@ namespace WcfServiceLibrary
 
             try
             {
-                if (WriteToConsole)
+                if (WriteToConsole && name == null)
                 {
                     try
                     {

@@ -25,11 +25,14 @@ namespace WcfServiceLibrary
                 a.Pipe.WaitForConnection();
                 Write(a.Stream, a.Pipe);
                 a.Pipe.WaitForPipeDrain();
-                a.Pipe.Close();
             }
             catch (Exception e)
             {
                 if (a.Log != null) a.Log.Error(String.Format("PipeServer: {0}", e.Message));
+            }
+            finally
+            {
+                a.Pipe.Close();
             }
         }
 
@@ -90,6 +93,7 @@ namespace WcfServiceLibrary
                         ebw.Write(ebuf);
                     }
                     pw.Write(ems.ToArray());
+                    bytesRead = 0;
                 }
             } while (bytesRead > 0);
             pw.Write((int)PipeStream.PacketType.EOF);
@@ -124,7 +128,10 @@ namespace WcfServiceLibrary
                     }
                 }
             }
-            catch (EndOfStreamException) { }
+            catch (EndOfStreamException e)
+            {
+                throw new IOException("The pipe ended before its EOF packet.", e);
+            }
         }
     }
 }

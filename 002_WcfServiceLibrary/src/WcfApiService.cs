@@ -627,7 +627,7 @@ namespace WcfServiceLibrary
                 var getResponse = _get(path);
                 if (getResponse.Error != null)
                 {
-                    return getResponse;
+                    return (Response<Item>)OnResponse(getResponse);
                 }
                 item = getResponse.Result;
                 var response = GetService(path).UpdateImage(Helper.PathForService(path), rotateFlip, isAdobeRgb);

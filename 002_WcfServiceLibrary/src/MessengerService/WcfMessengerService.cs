@@ -98,6 +98,7 @@ namespace WcfServiceLibrary.MessengerService
                 try
                 {
                     client.OnClose(token);
+                    client.Close();
                 }
                 catch (Exception ex)
                 {
@@ -117,6 +118,7 @@ namespace WcfServiceLibrary.MessengerService
                 var result = messenger.GetConfig(accessToken, AppCode.Garbedor, 19, deviceId, culture);
                 CheckResult(result.Error);
                 token = result.Object.Token;
+                client?.Close();
                 client = messenger;
                 return OnResponse(Response.OK);
             }

@@ -102,6 +102,7 @@ namespace WcfServiceLibrary.Services
 				}
 				config = result.Object;
 
+				api.Close();
 				api    = new WcfServiceLibrary.Cloud.ApiClient( GetBinding( config.ServiceUrl ), new EndpointAddress( config.ServiceUrl ) );
 				token  = config.Token;
 
@@ -819,7 +820,7 @@ namespace WcfServiceLibrary.Services
 			}
 
 			static List<Item> list = new List<Item>();
-			static Thread thread = new Thread( threadStart );
+			static Thread thread = new Thread( threadStart ) { IsBackground = true };
 
 			static void threadStart()
 			{
@@ -832,6 +833,7 @@ namespace WcfServiceLibrary.Services
 						try {
 							var api  = new WcfServiceLibrary.Cloud.ApiClient( GetBinding( item.ServiceUrl ), new EndpointAddress( item.ServiceUrl ) );
 							var result = api.GetRoot( item.Token );//test
+							api.Close();
 							if( result.Error != null ) {
 								if( result.Error.Code == WcfServiceLibrary.Cloud.ErrorCode.UnauthorizedAccess ) {
 									lock( list ) {

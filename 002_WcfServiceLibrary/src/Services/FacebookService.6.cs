@@ -83,6 +83,11 @@ namespace WcfServiceLibrary.Services
         Item AccountToItem(dynamic me)
         {
             DateTime? modified = ToTime(me.updated_time);
+            int folders = 0;
+            for (var page = me.albums; page != null; page = page.paging != null && page.paging.next != null ? fb.Get((string)page.paging.next) : null)
+            {
+                folders += page.data.Count;
+            }
             return new Item
             {
                 Id = me.id,
@@ -91,7 +96,7 @@ namespace WcfServiceLibrary.Services
                 Type = ItemType.Folder,
                 Version = (ulong)modified.GetValueOrDefault().Ticks,
                 ModifyTime = modified,
-                Folders = me.albums == null ? 0 : me.albums.data.Count,
+                Folders = folders,
                 Files = 0,
                 AllowedOperations = new AllowedOperations
                 {

@@ -230,7 +230,7 @@ namespace ValmeRa
 
 		public static void WriteStream(Stream stream, string path, FileMode fileMode = FileMode.Create, long offset = 0, int timeout = 0, int kbPerSec = 0)
 		{
-			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
 			using (var fs = FileHelper.OpenFileStream(path, fileMode, FileAccess.Write, FileShare.None, timeout))
 			{
 				if (offset > 0)
@@ -248,7 +248,7 @@ namespace ValmeRa
 			{
 				count = bytes.Length - offset;
 			}
-			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
 			using (var fs = FileHelper.OpenFileStream(path, fileMode, FileAccess.Write, FileShare.None, timeout))
 			{
 				fs.Write(bytes, offset, count);
