@@ -307,12 +307,12 @@ namespace TortaTec
             {
                 Status = (VideoState)video.Status,
                 Length = video.Length,
-                Streams = video.Streams == null ? null : video.Streams.Select(__ => new VideoStream
+                Streams = video.Streams == null ? null : video.Streams.Select(stream => new VideoStream
                 {
-                    Width = __.Width,
-                    Height = __.Height,
-                    Size = __.Size,
-                    Url = __.Url,
+                    Width = stream.Width,
+                    Height = stream.Height,
+                    Size = stream.Size,
+                    Url = stream.Url,
                 })
                 .ToArray(),
             };
@@ -404,10 +404,10 @@ namespace TortaTec
                     Code = (UICallbackCode)callback.Code,
                     Path = callback.Path,
                     Message = callback.Message,
-                    Buttons = callback.Buttons.Select(__ => new UICallbackButton
+                    Buttons = callback.Buttons.Select(button => new UICallbackButton
                     {
-                        CustomOp = __.CustomOp,
-                        Text = __.Text,
+                        CustomOp = button.CustomOp,
+                        Text = button.Text,
                     })
                     .ToArray(),
                 };
@@ -415,9 +415,9 @@ namespace TortaTec
             return null;
         }
 
-        public Response ToResponse(WcfService.Response response, bool throwTryItAgaing = true)
+        public Response ToResponse(WcfService.Response response, bool throwTryItAgain = true)
         {
-            if ( throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if ( throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -434,9 +434,9 @@ namespace TortaTec
             return result;
         }
 
-        public Response ToResponse(WcfService.ResponseOfCanDoIt3lbZ_Slvs response, bool throwTryItAgaing = true)
+        public Response ToResponse(WcfService.ResponseOfCanDoIt3lbZ_Slvs response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -452,9 +452,9 @@ namespace TortaTec
             };
         }
 
-        protected Response ToResponse(WcfService.ResponseOfbase64Binary response, bool throwTryItAgaing = true)
+        protected Response ToResponse(WcfService.ResponseOfbase64Binary response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -470,9 +470,9 @@ namespace TortaTec
             };
         }
 
-        public Response ToResponse(WcfService.ResponseOfItem3lbZ_Slvs response, bool throwTryItAgaing = true)
+        public Response ToResponse(WcfService.ResponseOfItem3lbZ_Slvs response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -488,9 +488,9 @@ namespace TortaTec
             };
         }
 
-        protected Response ToResponse(WcfService.ResponseOfArrayOfItem3lbZ_Slvs response, bool throwTryItAgaing = true)
+        protected Response ToResponse(WcfService.ResponseOfArrayOfItem3lbZ_Slvs response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -506,9 +506,9 @@ namespace TortaTec
             };
         }
 
-        protected Response ToResponse(WcfService.ResponseOfArrayOfChange3lbZ_Slvs response, bool throwTryItAgaing = true)
+        protected Response ToResponse(WcfService.ResponseOfArrayOfChange3lbZ_Slvs response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -536,9 +536,9 @@ namespace TortaTec
             };
         }
 
-        protected Response ToResponse(WcfService.ResponseOfstring response, bool throwTryItAgaing = true)
+        protected Response ToResponse(WcfService.ResponseOfstring response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -554,9 +554,9 @@ namespace TortaTec
             };
         }
 
-        protected Response ToResponse(WcfService.ResponseOfVideo3lbZ_Slvs response, bool throwTryItAgaing = true)
+        protected Response ToResponse(WcfService.ResponseOfVideo3lbZ_Slvs response, bool throwTryItAgain = true)
         {
-            if (throwTryItAgaing && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
+            if (throwTryItAgain && response.Error != null && response.Error.Code == WcfService.ErrorCode.TryItAgain)
             {
                 throw new TryItAgainException();
             }
@@ -618,17 +618,17 @@ namespace TortaTec
             });
         }
 
-        public Response GetChanges(string[] path, long time, ItemType filter)
+        public Response GetChanges(string[] path, long firstNumber, ItemType filter)
         {
             return DoIt(() =>
             {
                 try
                 {
-                    return ToResponse(Api.GetChanges(path, time, (WcfService.ItemType)filter), true);
+                    return ToResponse(Api.GetChanges(path, firstNumber, (WcfService.ItemType)filter), true);
                 }
                 catch (TryItAgainException)
                 {
-                    return ToResponse(Api.GetChanges(path, time, (WcfService.ItemType)filter), false);
+                    return ToResponse(Api.GetChanges(path, firstNumber, (WcfService.ItemType)filter), false);
                 }
                 catch (Exception error)
                 {

@@ -15,8 +15,8 @@ namespace TortaTec.WcfService
         [OperationContract] Task RefreshAuthorizationAsync();
         [OperationContract(IsOneWay = true)] void Ping();
         [OperationContract(IsOneWay = true)] Task PingAsync();
-        [OperationContract] ResponseOfArrayOfChange3lbZ_Slvs GetChanges(string[] path, [MessageParameter(Name = "firstNumber")] long time, ItemType filter);
-        [OperationContract] Task<ResponseOfArrayOfChange3lbZ_Slvs> GetChangesAsync(string[] path, [MessageParameter(Name = "firstNumber")] long time, ItemType filter);
+        [OperationContract] ResponseOfArrayOfChange3lbZ_Slvs GetChanges(string[] path, long firstNumber, ItemType filter);
+        [OperationContract] Task<ResponseOfArrayOfChange3lbZ_Slvs> GetChangesAsync(string[] path, long firstNumber, ItemType filter);
         [OperationContract] ResponseOfItem3lbZ_Slvs Get(string[] path);
         [OperationContract] Task<ResponseOfItem3lbZ_Slvs> GetAsync(string[] path);
         [OperationContract] ResponseOfArrayOfItem3lbZ_Slvs Enum(string[] path, ItemType filter);
@@ -75,7 +75,7 @@ namespace TortaTec.WcfService
         [OperationContract] Task<ResponseOfItem3lbZ_Slvs> MoveAsync(string[] src, string[] dst);
         [OperationContract] ResponseOfItem3lbZ_Slvs Copy(string[] src, string[] dst);
         [OperationContract] Task<ResponseOfItem3lbZ_Slvs> CopyAsync(string[] src, string[] dst);
-        [OperationContract] Response Timeout([MessageParameter(Name = "timeout")] int timeout1);
+        [OperationContract] Response Timeout(int timeout);
         [OperationContract] Task<Response> TimeoutAsync(int timeout);
         [OperationContract] ResponseOfbase64Binary GetIconStream(string id);
         [OperationContract] Task<ResponseOfbase64Binary> GetIconStreamAsync(string id);

@@ -49,14 +49,14 @@ namespace TortaTec.WcfService
             return base.Channel.PingAsync();
         }
         
-        public TortaTec.WcfService.ResponseOfArrayOfChange3lbZ_Slvs GetChanges(string[] path, long time, TortaTec.WcfService.ItemType filter)
+        public TortaTec.WcfService.ResponseOfArrayOfChange3lbZ_Slvs GetChanges(string[] path, long firstNumber, TortaTec.WcfService.ItemType filter)
         {
-            return base.Channel.GetChanges(path, time, filter);
+            return base.Channel.GetChanges(path, firstNumber, filter);
         }
         
-        public System.Threading.Tasks.Task<TortaTec.WcfService.ResponseOfArrayOfChange3lbZ_Slvs> GetChangesAsync(string[] path, long time, TortaTec.WcfService.ItemType filter)
+        public System.Threading.Tasks.Task<TortaTec.WcfService.ResponseOfArrayOfChange3lbZ_Slvs> GetChangesAsync(string[] path, long firstNumber, TortaTec.WcfService.ItemType filter)
         {
-            return base.Channel.GetChangesAsync(path, time, filter);
+            return base.Channel.GetChangesAsync(path, firstNumber, filter);
         }
 
         public TortaTec.WcfService.ResponseOfItem3lbZ_Slvs Get(string[] path)
@@ -349,9 +349,9 @@ namespace TortaTec.WcfService
             return base.Channel.CopyAsync(src, dst);
         }
         
-        public TortaTec.WcfService.Response Timeout(int timeout1)
+        public TortaTec.WcfService.Response Timeout(int timeout)
         {
-            return base.Channel.Timeout(timeout1);
+            return base.Channel.Timeout(timeout);
         }
         
         public System.Threading.Tasks.Task<TortaTec.WcfService.Response> TimeoutAsync(int timeout)
