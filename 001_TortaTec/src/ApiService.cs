@@ -104,8 +104,7 @@ namespace TortaTec
             var endpoint = new EndpointAddress(string.Format(address, ver));
 
             var api = create(binding, endpoint);
-            var applicationRunning = false;
-            var GarbedorHostStarter = new Mutex(false, @"Global\TortaTec_Starting_GarbedorHost", out applicationRunning);
+            var GarbedorHostStarter = new Mutex(false, @"Global\TortaTec_Starting_GarbedorHost");
 
             GarbedorHostStarter.WaitOne();
             try
@@ -421,7 +420,7 @@ namespace TortaTec
             {
                 throw new TryItAgainException();
             }
-            var result = new Response()
+            return new Response()
             {
                 Timestamp = response.Timestamp,
                 ChangeNumber = response.ChangeNumber,
@@ -431,7 +430,6 @@ namespace TortaTec
                 UICallback = ToUICallback(response.UICallback),
                 Result = response.Result,
             };
-            return result;
         }
 
         public Response ToResponse(WcfService.ResponseOfCanDoIt3lbZ_Slvs response, bool throwTryItAgain = true)
