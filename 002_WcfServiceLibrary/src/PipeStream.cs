@@ -111,11 +111,11 @@ namespace WcfServiceLibrary
             {
                 if (leftRead > 0)
                 {
-                    var x = pipe.Read(buffer, offset + done, Math.Min(leftRead, count - done));
-                    if (x == 0) throw new EndOfStreamException();
-                    done += x;
-                    position += x;
-                    leftRead -= x;
+                    var bytesRead = pipe.Read(buffer, offset + done, Math.Min(leftRead, count - done));
+                    if (bytesRead == 0) throw new EndOfStreamException();
+                    done += bytesRead;
+                    position += bytesRead;
+                    leftRead -= bytesRead;
                     continue;
                 }
 

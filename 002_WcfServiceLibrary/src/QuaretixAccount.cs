@@ -9,7 +9,7 @@ namespace WcfServiceLibrary
 {
     class QuaretixAccount
     {
-        private WcfServiceLibrary.InsightAccount.AccountServiceClient client = WcfApiService.OffineMode
+        private WcfServiceLibrary.InsightAccount.AccountServiceClient client = WcfApiService.OfflineMode
             ? new WcfServiceLibrary.InsightAccount.AccountServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), new EndpointAddress("http://localhost:82/api/account.svc/v1"))
             : new WcfServiceLibrary.InsightAccount.AccountServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.Transport), new EndpointAddress("https://account.example/api/account.svc/v1"));
 

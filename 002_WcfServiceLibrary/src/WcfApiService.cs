@@ -115,7 +115,7 @@ namespace WcfServiceLibrary
 
         string culture = "cs-CZ";
         Logger Log = new Logger();
-        Stopwatch wath = new Stopwatch();
+        Stopwatch watch = new Stopwatch();
         string executingLog = "";
 
         IService GetService(string[] path)
@@ -231,16 +231,16 @@ namespace WcfServiceLibrary
 
             executingLog = log;
             Log.Write(log);
-            wath.Restart();
+            watch.Restart();
         }
 
         void OnExecuted(string log)
         {
-            wath.Stop();
+            watch.Stop();
             if (!string.IsNullOrEmpty(executingLog))
             {
-                Log.Write(executingLog + " => " + log + string.Format(" Elapsed: {0}ms", wath.ElapsedMilliseconds));
-                if (wath.ElapsedMilliseconds > 3000)
+                Log.Write(executingLog + " => " + log + string.Format(" Elapsed: {0}ms", watch.ElapsedMilliseconds));
+                if (watch.ElapsedMilliseconds > 3000)
                 {
                     Log.Write("!!!!!!!!!!!!!!!!!!!! TIMEOUT !!!!!!!!!!!!!!!!!!!!!!!");
                 }
@@ -1172,11 +1172,11 @@ namespace WcfServiceLibrary
             }
         }
 
-        public static bool OffineMode = false;
+        public static bool OfflineMode = false;
 
         public void SetOfflineMode(bool value)
         {
-            OffineMode = value;
+            OfflineMode = value;
         }
 
         // the cultures the services know; any other language is en-US

@@ -18,7 +18,7 @@ namespace WcfServiceLibrary.MessengerService
         {
             get
             {
-                if (WcfApiService.OffineMode)
+                if (WcfApiService.OfflineMode)
                 {
                     return "http://localhost:82/";
                 }

@@ -40,7 +40,7 @@ namespace WcfServiceLibrary.Services
 		public string ServerUrl
 		{
 			get {
-				if( WcfApiService.OffineMode ) {
+				if( WcfApiService.OfflineMode ) {
 					return "http://localhost:82/";
 				}
 				return "https://cloud-api.example/";

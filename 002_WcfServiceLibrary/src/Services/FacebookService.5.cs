@@ -26,10 +26,10 @@ namespace WcfServiceLibrary.Services
             if (IsAccount(path))
             {
                 dynamic obj = fb.Get("me/picture?type=large&redirect=0");
-                dynamic upper = CheckResult(obj);
-                if (upper != null)
+                dynamic response = CheckResult(obj);
+                if (response != null)
                 {
-                    return upper;
+                    return response;
                 }
                 else
                 {
@@ -41,10 +41,10 @@ namespace WcfServiceLibrary.Services
             else if (IsAlbum(path))
             {
                 dynamic obj = fb.Get(string.Format("{0}/picture?type=album&redirect=0", path.Last()));
-                dynamic upper = CheckResult(obj);
-                if (upper != null)
+                dynamic response = CheckResult(obj);
+                if (response != null)
                 {
-                    return upper;
+                    return response;
                 }
                 else
                 {

@@ -51,7 +51,7 @@ namespace WcfServiceLibrary.Services
         {
             get
             {
-                if (WcfApiService.OffineMode)
+                if (WcfApiService.OfflineMode)
                     return "http://localhost:82";
 
                 string prefix = "https://";
@@ -69,7 +69,7 @@ namespace WcfServiceLibrary.Services
 
         public static string ApiUrl
         {
-            get { return WcfApiService.OffineMode ? "http://localhost:82/services/zpsx/cloudconnector.asmx" : "https://www.miviria.com/services/zpsx/cloudconnector.asmx"; }
+            get { return WcfApiService.OfflineMode ? "http://localhost:82/services/zpsx/cloudconnector.asmx" : "https://www.miviria.com/services/zpsx/cloudconnector.asmx"; }
         }
 
         public static ArrayOfInt ToArray(IEnumerable<int> i)
