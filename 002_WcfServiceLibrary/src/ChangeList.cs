@@ -78,11 +78,10 @@ namespace WcfServiceLibrary
 
 		public Change[] GetChanges(string[] path, long number, ItemType filter = ItemType.All)
 		{
-			Action action = null;
 			var result = new Change[] { };
 			if (changes.Count > 0)
 			{
-				Helper.Lock(changes, action = () =>
+				Helper.Lock(changes, () =>
 				{
 					var tmp = new List<Change>();
 					for (var node = changes.Last; node != null; node = node.Previous)

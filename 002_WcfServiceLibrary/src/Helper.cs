@@ -45,7 +45,7 @@ namespace WcfServiceLibrary
 
 		public static bool IsSameService(params string[][] paths)
 		{
-			if (paths.Count((string[] a) => IsRoot(a)) > 0) return false;
+			if (paths.Count(a => IsRoot(a)) > 0) return false;
 			return paths.Select(a => a.First()).Distinct().Count() == 1;
 		}
 
@@ -392,8 +392,7 @@ namespace WcfServiceLibrary
 
 		public static byte[] ResxGetBytes(string name)
 		{
-			Object obj = Resources.Icon.ResourceManager.GetObject(name);
-			return (byte[])obj;
+			return (byte[])Resources.Icon.ResourceManager.GetObject(name);
 		}
 
 		public static Item Root = new Item()

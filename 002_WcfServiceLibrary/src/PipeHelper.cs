@@ -88,8 +88,8 @@ namespace WcfServiceLibrary
                     using (var ebw = new BinaryWriter(ems))
                     {
                         ebw.Write((int)PipeStream.PacketType.Error);
-                        ebw.Write((int)1);
-                        ebw.Write((int)ebuf.Length);
+                        ebw.Write(1);
+                        ebw.Write(ebuf.Length);
                         ebw.Write(ebuf);
                     }
                     pw.Write(ems.ToArray());

@@ -279,13 +279,13 @@ namespace WcfServiceLibrary
 
         public void RefreshAuthorization()
         {
-            OnExecuting(string.Format("RefreshAuthorization()"));
+            OnExecuting("RefreshAuthorization()");
             Helper.Lock(Authorizations, () =>
             {
                 Authorizations[zaid] = DateTime.Now;
             });
             Changes.Add(null, ItemType.Folder, ChangeType.UnknownAll);
-            OnExecuted(string.Format("=OK()"));
+            OnExecuted("=OK()");
         }
 
         public Response<Item> Get(string[] path)
@@ -465,7 +465,7 @@ namespace WcfServiceLibrary
         {
             OnExecuting(string.Format("RemoveFromCache({0})", Helper.FormatPath(path)));
             Cache.Remove(path);
-            OnExecuted(string.Format("=OK()"));
+            OnExecuted("=OK()");
         }
 
         public void Changes_Add(string[] path, ItemType itemType, ChangeType changeType, DateTime? dateTime = null)
@@ -623,13 +623,12 @@ namespace WcfServiceLibrary
             {
                 OnExecuting(string.Format("UpdateImage(path:{0}, rotateFlip:{1}, isAdobeRgb:{2})", Helper.FormatPath(path), rotateFlip, isAdobeRgb));
 
-                Item item = null;
                 var getResponse = _get(path);
                 if (getResponse.Error != null)
                 {
                     return (Response<Item>)OnResponse(getResponse);
                 }
-                item = getResponse.Result;
+                var item = getResponse.Result;
                 var response = GetService(path).UpdateImage(Helper.PathForService(path), rotateFlip, isAdobeRgb);
                 if (response.Error == null && item.Version != response.Result.Version)
                 {

@@ -567,13 +567,7 @@ namespace WcfServiceLibrary
             {
                 if (Files == null || Folders == null) return null;
 
-                var f = Files;
-                var d = Folders;
-                if (f != null && d != null)
-                {
-                    return f + d;
-                }
-                return null;
+                return Files + Folders;
             }
         }
     }

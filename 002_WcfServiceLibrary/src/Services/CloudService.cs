@@ -175,7 +175,7 @@ namespace WcfServiceLibrary.Services
 				}
 				throw new ResponseException( response );
 			} else {
-				if( warning != null && warning.Code == WcfServiceLibrary.Cloud. ErrorCode.UICallback && uicallback != null ) {
+				if( warning != null && warning.Code == WcfServiceLibrary.Cloud.ErrorCode.UICallback && uicallback != null ) {
 					throw new ResponseException(new Response() {
 						Warning = new Error() { Code = ErrorCode.UICallback, Message = warning.Message },
 						UICallback = ToUICallback( uicallback )

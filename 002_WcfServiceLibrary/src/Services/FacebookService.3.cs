@@ -75,7 +75,7 @@ namespace WcfServiceLibrary.Services
 				}
 				return new Response<Item[]> { Result = new Item[] { } };
 			}
-			return (Response<Item[]>)Response<object>.NotAllowed;
+			return Response<object>.NotAllowed;
 		}
 	}
 }

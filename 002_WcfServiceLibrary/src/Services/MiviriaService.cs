@@ -36,7 +36,7 @@ namespace WcfServiceLibrary.Services
                 {
                     SendTimeout = TimeSpan.FromMinutes(2),
                     ReceiveTimeout = TimeSpan.FromMinutes(2),
-                    MaxReceivedMessageSize = 2147483647,
+                    MaxReceivedMessageSize = int.MaxValue,
                     AllowCookies = false,
                 };
                 if (ApiUrl.StartsWith("https://"))

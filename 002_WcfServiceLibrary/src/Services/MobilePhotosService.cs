@@ -102,7 +102,7 @@ namespace WcfServiceLibrary.Services
                 Type = ItemType.File,
                 FileType = IsVideo(photo) ? FileType.Video : FileType.Image,
                 Version = (ulong)Math.Max(photo.Timestamp.GetValueOrDefault().ToUniversalTime().Ticks, photo.Changed.GetValueOrDefault().ToUniversalTime().Ticks),
-                Size = (long)photo.Size,
+                Size = photo.Size,
                 CreateTime = photo.Inserted,
                 ModifyTime = photo.Changed,
                 ImageInfo = new ImageInfo
@@ -119,7 +119,7 @@ namespace WcfServiceLibrary.Services
                     GetImage = true,
                     Rename = new RenamingRule { Name = photo.Name, MaxLength = 50, InvalidChars = new char[] { '\\', '/', '*', '?', '<', '>', '"', '\'', '|', '#', '&', '+', '%' } },
                     SortKeys = null,
-                    UpdateStream = IsVideo(photo) ? false : true,
+                    UpdateStream = !IsVideo(photo),
                     SupportedFormats = IsVideo(photo) ? null : new string[] { ".jpg", ".jpeg" }
                 },
                 CustomOperations = null
@@ -141,7 +141,7 @@ namespace WcfServiceLibrary.Services
                     {
                         return new Response
                         {
-                            Error = new Error { Code = ErrorCode.UnknownError, Message = $"Login return: E_MIVIRIA_NEEDLOGIN" }
+                            Error = new Error { Code = ErrorCode.UnknownError, Message = "Login return: E_MIVIRIA_NEEDLOGIN" }
                         };
                     }
                     else

@@ -208,8 +208,7 @@ namespace ValmeRa
 			{
 				try
 				{
-					var stream = new FileStream(path, mode, access, share);
-					return stream;
+					return new FileStream(path, mode, access, share);
 				}
 				catch (IOException)
 				{
