@@ -30,7 +30,7 @@ namespace WcfServiceLibrary
 
     public enum ChangesState { Running = 1, Paused = 2 }
 
-    public enum FileType { Unknown = 0, Image = 1, AGif = 2, Vector = 3, Video = 4, Audio = 5, File_Image = Image, File_Video = Video }
+    public enum FileType { Unknown = 0, Image = 1, AGif = 2, Vector = 3, Video = 4, Audio = 5 }
 
     public enum ImageType { Unknown = 0, JPEG = 1 }
 

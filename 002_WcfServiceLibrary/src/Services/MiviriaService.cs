@@ -345,7 +345,7 @@ namespace WcfServiceLibrary.Services
                 DisplayName = Path.ChangeExtension(FixPhotoName(photo.Name), IsVideo(photo) ? ".mp4" : ".jpg"),
                 PageUrl = photo.PageUrl,
                 Type = ItemType.File,
-                FileType = IsVideo(photo) ? FileType.File_Video : FileType.File_Image,
+                FileType = IsVideo(photo) ? FileType.Video : FileType.Image,
                 Version = (ulong)Math.Max(((photo.Timestamp ?? DateTime.MinValue)).ToUniversalTime().Ticks, ((photo.Changed ?? DateTime.MinValue).ToUniversalTime()).Ticks),
                 Size = photo.Size,
                 CreateTime = photo.Inserted,
