@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
 using System.ServiceModel.Dispatcher;

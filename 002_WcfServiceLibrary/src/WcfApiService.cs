@@ -13,7 +13,6 @@ namespace WcfServiceLibrary
     using WcfServiceLibrary.Services;
     using ValmeRa;
     using System.Drawing.Imaging;
-    using Facebook;
 
     [InstanceProviderBehavior]
     [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Single, InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true)]

@@ -6,7 +6,6 @@ using System.Net;
 using System.ServiceModel;
 using System.Text;
 using System.Threading;
-using Facebook;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WcfServiceLibrary.Cloud;

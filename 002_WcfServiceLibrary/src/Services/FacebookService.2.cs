@@ -1,4 +1,3 @@
-using Facebook;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Facebook;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using System.ServiceModel;
 using Facebook;
 
 namespace WcfServiceLibrary.Services {
-  partial class FacebookService : WcfServiceLibrary.Services.IService {
+  partial class FacebookService : IService {
     string zaToken;
     string fbToken;
     ulong zaid;
