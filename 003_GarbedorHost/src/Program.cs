@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Threading;
 using System.Security.Principal;
-using System.Security;
 using System;
 using System.Windows.Forms;
 using System.Security.AccessControl;
@@ -85,7 +84,7 @@ namespace GarbedorHost
                     }
                 }
             }
-            catch(System.ServiceModel.AddressAlreadyInUseException)
+            catch(AddressAlreadyInUseException)
             { }
             catch (Exception ex)
             {
@@ -101,9 +100,7 @@ namespace GarbedorHost
                 AccessControlType.Allow);
             EventWaitHandleSecurity security = new EventWaitHandleSecurity();
             security.AddAccessRule(rule);
-            bool created;
-            EventWaitHandle exitEvent = new EventWaitHandle(false, EventResetMode.ManualReset, @"GarbedorHost_Exit", out created, security);
-            return exitEvent;
+            return new EventWaitHandle(false, EventResetMode.ManualReset, @"GarbedorHost_Exit", out _, security);
         }
         static void Exit()
         {
